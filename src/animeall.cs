@@ -1,0 +1,66 @@
+using UnityEngine;
+
+public class animeall : MonoBehaviour
+{
+    public bool level1;
+    public bool level2;
+    public bool level3;
+    public bool level4;
+    public bool level5;
+    public bool level6;
+    public bool level7;
+    public bool level8;
+    public bool level9;
+
+    public GameObject theNPC;
+    public GameObject theNPC1;
+    public GameObject theNPC2;
+    public GameObject theNPC3;
+    public GameObject theNPC4;
+    public GameObject theNPC5;
+    public GameObject theNPC6;
+
+    /// <summary>
+    /// Runs every frame. A ticked level flag rewrites "anall", then the saved value picks the
+    /// single active NPC. If both flags are ticked, level2 wins because it is written last.
+    /// </summary>
+    private void Update()
+    {
+        if (level1)
+        {
+            PlayerPrefs.SetInt("anall", 0);
+        }
+        if (level2)
+        {
+            PlayerPrefs.SetInt("anall", 1);
+        }
+
+        if (PlayerPrefs.GetInt("anall", 0) == 0)
+        {
+            theNPC.SetActive(true);
+            theNPC1.SetActive(false);
+
+            theNPC2.SetActive(false);
+            theNPC3.SetActive(false);
+            theNPC4.SetActive(false);
+            theNPC5.SetActive(false);
+            theNPC6.SetActive(false);
+        }
+
+        // The default here is 1, so with no saved key both checks pass and this later block leaves
+        // theNPC1 active.
+        if (PlayerPrefs.GetInt("anall", 1) == 1)
+        {
+            theNPC1.SetActive(true);
+            theNPC.SetActive(false);
+
+            theNPC2.SetActive(false);
+            theNPC3.SetActive(false);
+            theNPC4.SetActive(false);
+            theNPC5.SetActive(false);
+            theNPC6.SetActive(false);
+        }
+
+        
+    }
+}

@@ -1,0 +1,84 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+
+/// <summary>
+/// Shows one of a set of scene objects, chosen by the saved "mos" value and re-checked every frame.
+/// </summary>
+public class lodmos : MonoBehaviour
+{
+    public string level1;
+    public string level2;
+    public string level3;
+    public string level4;
+    public string level5;
+    public string level6;
+    public string level7;
+    public string level8;
+    public string level9;
+    public string level10;
+    public GameObject theNPC;
+    public GameObject theNPC1;
+    public GameObject theNPC2;
+    public GameObject theNPC3;
+    public GameObject theNPC4;
+    public GameObject theNPC5;
+    public GameObject theNPC6;
+
+    public void NewGame()
+    {
+        SceneManager.LoadScene(level1);
+    }
+    /// <summary>
+    /// Only values 0 to 3 are handled; other values leave the objects as the last matching block
+    /// set them.
+    /// </summary>
+    private void Update()
+    {
+        // Each block hides every other object, so the last matching block decides what is visible.
+        if (PlayerPrefs.GetInt("mos", 0) == 0)
+        {
+            theNPC.SetActive(true);
+            theNPC1.SetActive(false);
+            theNPC2.SetActive(false);
+            theNPC3.SetActive(false);
+            theNPC4.SetActive(false);
+            theNPC5.SetActive(false);
+            theNPC6.SetActive(false);
+
+        }
+        if (PlayerPrefs.GetInt("mos", 1) == 1)
+        {
+            theNPC1.SetActive(true);
+            theNPC.SetActive(false);
+            theNPC2.SetActive(false);
+            theNPC3.SetActive(false);
+            theNPC4.SetActive(false);
+            theNPC5.SetActive(false);
+            theNPC6.SetActive(false);
+
+        }
+        if (PlayerPrefs.GetInt("mos", 2) == 2)
+        {
+            theNPC1.SetActive(false);
+            theNPC.SetActive(false);
+            theNPC2.SetActive(true);
+            theNPC3.SetActive(false);
+            theNPC4.SetActive(false);
+            theNPC5.SetActive(false);
+            theNPC6.SetActive(false);
+
+        }
+        if (PlayerPrefs.GetInt("mos", 3) == 3)
+        {
+            theNPC1.SetActive(false);
+            theNPC.SetActive(false);
+            theNPC2.SetActive(false);
+            theNPC3.SetActive(true);
+            theNPC4.SetActive(false);
+            theNPC5.SetActive(false);
+            theNPC6.SetActive(false);
+
+        }
+    }
+}

@@ -1,0 +1,82 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+/// <summary>
+/// Main menu: starts a new game or continues from the level saved under "currentLevel".
+/// </summary>
+public class menuButtons : MonoBehaviour
+{
+    public string level1;
+    public string level2;
+    public string level3;
+    public string level4;
+    public string level5;
+    public string level6;
+    public string level7;
+    public string level8;
+    public string level9;
+    public string level10;
+
+    public void NewGame()
+    {
+        SceneManager.LoadScene(level1);
+    }
+
+    /// <summary>
+    /// Saved index 0 maps to level1, up to 9 for level10.
+    /// </summary>
+    public void continueGame()
+    {
+        // Each matching block requests a load; the last request made in this call is the one that
+        // takes effect.
+        if (PlayerPrefs.GetInt("currentLevel", 0) == 0)
+        {
+            SceneManager.LoadScene(level1);
+        }
+        if (PlayerPrefs.GetInt("currentLevel", 1) == 1)
+        {
+            SceneManager.LoadScene(level2);
+        }
+
+        if (PlayerPrefs.GetInt("currentLevel", 2) == 2)
+        {
+            SceneManager.LoadScene(level3);
+        }
+        if (PlayerPrefs.GetInt("currentLevel", 3) == 3)
+        {
+            SceneManager.LoadScene(level4);
+        }
+        if (PlayerPrefs.GetInt("currentLevel", 4) == 4)
+        {
+            SceneManager.LoadScene(level5);
+        }
+        if (PlayerPrefs.GetInt("currentLevel", 5) == 5)
+        {
+            SceneManager.LoadScene(level6);
+        }
+        if (PlayerPrefs.GetInt("currentLevel", 6) == 6)
+        {
+            SceneManager.LoadScene(level7);
+        }
+        if (PlayerPrefs.GetInt("currentLevel", 7) == 7)
+        {
+            SceneManager.LoadScene(level8);
+        }
+        if (PlayerPrefs.GetInt("currentLevel", 8) == 8)
+        {
+            SceneManager.LoadScene(level9);
+        }
+        if (PlayerPrefs.GetInt("currentLevel", 9) == 9)
+        {
+            SceneManager.LoadScene(level10);
+        }
+    }
+
+    /// <summary>
+    /// Application.Quit has no effect in the editor.
+    /// </summary>
+    public void exitGame()
+    {
+        Application.Quit();
+    }
+}

@@ -1,0 +1,117 @@
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.UI;
+
+/// <summary>
+/// Saves "backp" from the switches and shows exactly one of theNPC through theNPC5. All seven
+/// fields must be assigned.
+/// </summary>
+public class savebackp : MonoBehaviour
+{
+	public bool level1;
+	public bool level2;
+	public bool level3;
+	public bool level4;
+	public bool level5;
+	
+	public bool level6;
+	public bool level7;
+	public bool level8;
+	public bool level9;
+	
+    public GameObject theNPC;
+    public GameObject theNPC1;
+    public GameObject theNPC2;
+    public GameObject theNPC3;
+    public GameObject theNPC4;
+    public GameObject theNPC5;
+    public GameObject theNPC6;
+	
+	void Update(){
+		// Switches are checked in order, so the last true one sets the saved value. For example,
+		// level1 and level3 both on saves 2.
+		if(level1){
+			PlayerPrefs.SetInt("backp", 0);
+		}
+		if(level2){
+			PlayerPrefs.SetInt("backp", 1);
+		}
+		
+		if(level3){
+			PlayerPrefs.SetInt("backp", 2);
+		}
+		
+		if(level4){
+			PlayerPrefs.SetInt("backp", 3);
+		}
+		
+		if(level5){
+			PlayerPrefs.SetInt("backp", 4);
+		}
+		
+		// Because each GetInt default equals its tested value, an unsaved key satisfies every
+		// block and theNPC5 stays shown. Only level1 to level5 can write a value, so 5 itself is
+		// reached only through that default or a write from elsewhere.
+		if(PlayerPrefs.GetInt("backp", 0) == 0){
+			this.theNPC.SetActive(true);
+			this.theNPC1.SetActive(false);
+			this.theNPC2.SetActive(false);
+			this.theNPC3.SetActive(false);
+			this.theNPC4.SetActive(false);
+			this.theNPC5.SetActive(false);
+			this.theNPC6.SetActive(false);
+		}
+		
+		if(PlayerPrefs.GetInt("backp", 1) == 1){
+			this.theNPC1.SetActive(true);
+			this.theNPC.SetActive(false);
+			this.theNPC2.SetActive(false);
+			this.theNPC3.SetActive(false);
+			this.theNPC4.SetActive(false);
+			this.theNPC5.SetActive(false);
+			this.theNPC6.SetActive(false);
+		}
+		
+		if(PlayerPrefs.GetInt("backp", 2) == 2){
+			this.theNPC2.SetActive(true);
+			this.theNPC.SetActive(false);
+			this.theNPC1.SetActive(false);
+			this.theNPC3.SetActive(false);
+			this.theNPC4.SetActive(false);
+			this.theNPC5.SetActive(false);
+			this.theNPC6.SetActive(false);
+		}
+		
+		if(PlayerPrefs.GetInt("backp", 3) == 3){
+			this.theNPC3.SetActive(true);  
+			this.theNPC.SetActive(false);  
+			this.theNPC2.SetActive(false);               
+			this.theNPC1.SetActive(false);
+			this.theNPC4.SetActive(false);
+			this.theNPC5.SetActive(false);
+			this.theNPC6.SetActive(false);
+		}
+		
+		if(PlayerPrefs.GetInt("backp", 4) == 4){
+			this.theNPC4.SetActive(true);  
+			this.theNPC.SetActive(false);  
+			this.theNPC1.SetActive(false);               
+			this.theNPC2.SetActive(false);
+			this.theNPC3.SetActive(false);
+			this.theNPC5.SetActive(false);
+			this.theNPC6.SetActive(false);
+		}
+		
+		if(PlayerPrefs.GetInt("backp", 5) == 5){
+			this.theNPC5.SetActive(true);  
+			this.theNPC.SetActive(false);  
+			this.theNPC1.SetActive(false);               
+			this.theNPC2.SetActive(false);
+			this.theNPC3.SetActive(false);
+			this.theNPC4.SetActive(false);
+			this.theNPC6.SetActive(false);
+		}
+		
+
+	}
+}

@@ -1,0 +1,81 @@
+using UnityEngine;
+
+/// <summary>
+/// Writes "saveev" from level1 to level3 every frame, then shows the object that matches 0, 1 or 2.
+/// </summary>
+public class saveevent : MonoBehaviour
+{
+    public bool level1;
+    public bool level2;
+    public bool level3;
+    public bool level4;
+    public bool level5;
+    public bool level6;
+    public bool level7;
+    public bool level8;
+    public bool level9;
+    public GameObject theNPC;
+    public GameObject theNPC1;
+    public GameObject theNPC2;
+    public GameObject theNPC3;
+    public GameObject theNPC4;
+    public GameObject theNPC5;
+    public GameObject theNPC6;
+
+    private void Update()
+    {
+        // The highest ticked flag wins, because later checks overwrite earlier ones.
+        if (level1)
+        {
+            PlayerPrefs.SetInt("saveev", 0);
+        }
+        if (level2)
+        {
+            PlayerPrefs.SetInt("saveev", 1);
+        }
+        if (level3)
+        {
+            PlayerPrefs.SetInt("saveev", 2);
+        }
+
+
+
+        // These are not else-if. A missing key matches all three, and theNPC2 wins.
+        if (PlayerPrefs.GetInt("saveev", 0) == 0)
+        {
+
+            theNPC.SetActive(true);
+            theNPC1.SetActive(false);
+            theNPC2.SetActive(false);
+            theNPC3.SetActive(false);
+            theNPC4.SetActive(false);
+            theNPC5.SetActive(false);
+            theNPC6.SetActive(false);
+
+        }
+
+        // Values outside 0..2 change no object.
+        if (PlayerPrefs.GetInt("saveev", 1) == 1)
+        {
+            theNPC1.SetActive(true);
+            theNPC.SetActive(false);
+            theNPC2.SetActive(false);
+            theNPC3.SetActive(false);
+            theNPC4.SetActive(false);
+            theNPC5.SetActive(false);
+            theNPC6.SetActive(false);
+        }
+
+        // Runs last and decides the result when the key is missing.
+        if (PlayerPrefs.GetInt("saveev", 2) == 2)
+        {
+            theNPC1.SetActive(false);
+            theNPC.SetActive(false);
+            theNPC2.SetActive(true);
+            theNPC3.SetActive(false);
+            theNPC4.SetActive(false);
+            theNPC5.SetActive(false);
+            theNPC6.SetActive(false);
+        }
+    }
+}

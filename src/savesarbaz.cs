@@ -1,0 +1,68 @@
+using UnityEngine;
+
+/// <summary>
+/// Shows the NPC for the saved "sarbazsave" stage, 0 or 1. Every NPC reference must be assigned, or
+/// SetActive throws.
+/// </summary>
+public class savesarbaz : MonoBehaviour
+{
+    public bool level1;
+    public bool level2;
+    public bool level3;
+    public bool level4;
+    public bool level5;
+    public bool level6;
+    public bool level7;
+    public bool level8;
+    public bool level9;
+
+    public GameObject theNPC;
+    public GameObject theNPC1;
+    public GameObject theNPC2;
+    public GameObject theNPC3;
+    public GameObject theNPC4;
+    public GameObject theNPC5;
+    public GameObject theNPC6;
+
+    /// <summary>
+    /// Runs every frame. With both flags ticked, level2 wins and 1 is stored.
+    /// </summary>
+    void Update()
+    {
+
+        if (level1)
+        {
+            PlayerPrefs.SetInt("sarbazsave", 0);
+        }
+        if (level2)
+        {
+            PlayerPrefs.SetInt("sarbazsave", 1);
+        }
+
+
+        if (PlayerPrefs.GetInt("sarbazsave", 0) == 0)
+        {
+            theNPC.SetActive(true);
+            theNPC1.SetActive(false);
+            theNPC2.SetActive(false);
+            theNPC3.SetActive(false);
+            theNPC4.SetActive(false);
+            theNPC5.SetActive(false);
+            theNPC6.SetActive(false);
+        }
+
+
+        // This check runs after the stage 0 check and sets all objects, so it decides the result
+        // when both match.
+        if (PlayerPrefs.GetInt("sarbazsave", 1) == 1)
+        {
+            theNPC1.SetActive(true);
+            theNPC.SetActive(false);
+            theNPC2.SetActive(false);
+            theNPC3.SetActive(false);
+            theNPC4.SetActive(false);
+            theNPC5.SetActive(false);
+            theNPC6.SetActive(false);
+        }
+    }
+}

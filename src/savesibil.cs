@@ -1,0 +1,83 @@
+using UnityEngine;
+
+/// <summary>
+/// Writes "sibi" from level1 to level3 every frame, then shows the one object that matches: 0, 1 or
+/// 2.
+/// </summary>
+public class savesibil : MonoBehaviour
+{
+    public bool level1;
+    public bool level2;
+    public bool level3;
+    public bool level4;
+    public bool level5;
+    public bool level6;
+    public bool level7;
+    public bool level8;
+    public bool level9;
+    public GameObject theNPC;
+    public GameObject theNPC1;
+    public GameObject theNPC2;
+    public GameObject theNPC3;
+    public GameObject theNPC4;
+    public GameObject theNPC5;
+    public GameObject theNPC6;
+
+    private void Update()
+    {
+        // Later flags overwrite earlier ones, so the highest ticked flag decides.
+        if (level1)
+        {
+            PlayerPrefs.SetInt("sibi", 0);
+        }
+        if (level2)
+        {
+            PlayerPrefs.SetInt("sibi", 1);
+        }
+        if (level3)
+        {
+            PlayerPrefs.SetInt("sibi", 2);
+        }
+
+
+
+        // These checks are not else-if. A missing key matches all three checks, and the last one,
+        // theNPC2, wins.
+        if (PlayerPrefs.GetInt("sibi", 0) == 0)
+        {
+
+            theNPC.SetActive(true);
+            theNPC1.SetActive(false);
+            theNPC2.SetActive(false);
+            theNPC3.SetActive(false);
+            theNPC4.SetActive(false);
+            theNPC5.SetActive(false);
+            theNPC6.SetActive(false);
+
+        }
+
+        // Values outside 0..2 change no object.
+        if (PlayerPrefs.GetInt("sibi", 1) == 1)
+        {
+            theNPC1.SetActive(true);
+            theNPC.SetActive(false);
+            theNPC2.SetActive(false);
+            theNPC3.SetActive(false);
+            theNPC4.SetActive(false);
+            theNPC5.SetActive(false);
+            theNPC6.SetActive(false);
+        }
+
+        // This block runs last, so it decides the result when the key is missing.
+        if (PlayerPrefs.GetInt("sibi", 2) == 2)
+        {
+            theNPC1.SetActive(false);
+            theNPC.SetActive(false);
+            theNPC2.SetActive(true);
+            theNPC3.SetActive(false);
+            theNPC4.SetActive(false);
+            theNPC5.SetActive(false);
+            theNPC6.SetActive(false);
+        }
+    }
+}

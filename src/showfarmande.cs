@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class showfarmande : MonoBehaviour
+{
+
+    /// <summary>
+    /// Opens the store page through the store's own link scheme.
+    /// </summary>
+    public void OpenURL()
+    {
+        Application.OpenURL("myket://details?id=com.galdatra.farmandegiga");
+    }
+}
