@@ -7,19 +7,22 @@ using UnityEngine.Events;
 
 
 
-public class ShopRow : MonoBehaviour
+public class ButtonINAPP : MonoBehaviour
 {
-    [SerializeField] private string shenase = "300c";
+    public string productId = "300c";
+    public UnityEvent onPurchaseComplete;
 
 
 
 
     void Start()
     {
+        MyketInApp.Instance.AddToButtons(this);
     }
 
     public void OnClick()
     {
+        MyketInApp.Instance.Purchase(productId);
     }
 
     private void onBuy()

@@ -1,0 +1,58 @@
+using System;
+using System.IO;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>A fresh world for each test: its own persistentDataPath, time, scene and input.</summary>
+public abstract class World : IDisposable
+{
+    protected readonly string DataPath = Path.Combine(Path.GetTempPath(), "game-tests", Guid.NewGuid().ToString("N"));
+
+    protected World()
+    {
+        Application.persistentDataPath = DataPath;
+        Application.platform = RuntimePlatform.LinuxPlayer;
+        Host.Reset();
+    }
+
+    public void Dispose()
+    {
+        Host.Reset();
+        if (Directory.Exists(DataPath)) Directory.Delete(DataPath, true);
+    }
+
+    /// <summary>Adds a script to a new object, as a scene holds it.</summary>
+    protected static T Make<T>(string name = null) where T : Component, new() => new GameObject(name ?? typeof(T).Name).AddComponent<T>();
+
+    /// <summary>A new object with an Animator, as the scripts' npc fields hold.</summary>
+    protected static GameObject Npc(string name = "npc")
+    {
+        var go = new GameObject(name);
+        go.AddComponent<Animator>();
+        return go;
+    }
+
+    protected static string State(GameObject go) => go.GetComponent<Animator>().CurrentState;
+
+    /// <summary>Sets a field the way the Inspector does, private serialized ones included.</summary>
+    protected static void Set(object target, string field, object value) =>
+        target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(target, value);
+
+    protected static object Get(object target, string field) =>
+        target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(target);
+
+    /// <summary>A saved time string the given hours back, written the way the scripts write it.</summary>
+    protected static string HoursAgo(double hours) => DateTime.Now.AddHours(-hours).AddMinutes(-1).ToString();
+}
+
+public static class Reflect
+{
+    /// <summary>Adds a script given by its type, as a scene file names it.</summary>
+    public static Component Add(this GameObject go, System.Type type) =>
+        (Component)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(go, null);
+
+    public static System.Type Script(string name) => typeof(LevelMenu).Assembly.GetType(name, true);
+}
