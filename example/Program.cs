@@ -65,7 +65,7 @@ Host.Frame();
 Report("splash");
 Host.RunFor(0.9f);
 Report("splash, 0.9 s later");
-Host.RunUntil(() => SceneManager.GetActiveScene().name == "Menu");
+Host.RunFor(0.1f);
 Host.Frame();
 Report("menu");
 

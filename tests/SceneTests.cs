@@ -20,9 +20,10 @@ public class SceneTests : World
     {
         var script = new GameObject("splash").Add(Reflect.Script(loader));
         if (script is DelayedLevelLoader delayed) delayed.number = scene;
-        Host.RunFor(0.9f);
+        Host.Frame();
+        Host.RunFor(0.98f);
         Assert.Equal("", Active);
-        Host.RunFor(0.2f);
+        Host.RunFor(0.02f);
         Assert.Equal(scene, Active);
     }
 

@@ -27,20 +27,17 @@ namespace UnityEngine
         /// <summary>How many times Handheld.Vibrate has run.</summary>
         public static int Vibrations { get; internal set; }
 
-        /// <summary>Runs one frame: physics steps, Start, Update, coroutines, invokes, then scene loads.</summary>
+        /// <summary>Runs one frame: Start, physics steps, Update, coroutines, invokes, then scene loads.</summary>
         public static void Frame()
         {
-            while (fixedTime + Time.fixedDeltaTime <= time + 1e-6)
-            {
-                fixedTime += Time.fixedDeltaTime;
-                ForEachActive(c => Call(c, "FixedUpdate"));
-            }
             ForEachActive(c =>
             {
                 if (c.started) return;
                 c.started = true;
                 if (Call(c, "Start") is IEnumerator routine) StartCoroutine((MonoBehaviour)c, routine);
             });
+            for (; fixedTime <= time + 1e-6; fixedTime += Time.fixedDeltaTime)
+                ForEachActive(c => { if (c.started) Call(c, "FixedUpdate"); });
             ForEachActive(c => { if (c.started) Call(c, "Update"); });
             foreach (var co in coroutines.ToArray())
                 if (coroutines.Contains(co) && Ready(co.waitingOn)) Step(co);
@@ -58,7 +55,7 @@ namespace UnityEngine
         public static void RunFor(float seconds)
         {
             var end = time + seconds;
-            while (time <= end + 1e-6 && !HasQuit) Frame();
+            while (time < end - 1e-6 && !HasQuit) Frame();
         }
 
         /// <summary>Runs frames until the condition holds or Application.Quit, for at most the given real seconds.</summary>
