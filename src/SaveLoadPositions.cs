@@ -12,9 +12,8 @@ public class SaveLoadPositions : MonoBehaviour
     void Start()
     {
 
-        // Only the X/Y/Z keys are ever written. The base key alone is never set, so this test is
-        // false on every run and the position is not restored.
-        if (PlayerPrefs.HasKey(objectPositionKey))
+        // Only the X/Y/Z keys are ever written, so the X key tells whether a position was saved.
+        if (PlayerPrefs.HasKey(objectPositionKey + "X"))
         {
             LoadObjectPosition();
 
