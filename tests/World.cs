@@ -37,6 +37,27 @@ public abstract class World : IDisposable
 
     protected static string State(GameObject go) => go.GetComponent<Animator>().CurrentState;
 
+    /// <summary>Fills every empty object and text field of the script with a new one, as a scene wires them.</summary>
+    protected static T Wire<T>(T script) where T : Component
+    {
+        foreach (var f in script.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+        {
+            if (f.GetValue(script) != null) continue;
+            if (f.FieldType == typeof(GameObject)) f.SetValue(script, Npc(f.Name));
+            else if (f.FieldType == typeof(UnityEngine.UI.Text)) f.SetValue(script, Make<UnityEngine.UI.Text>(f.Name));
+            else if (f.FieldType == typeof(TMPro.TextMeshProUGUI) || f.FieldType == typeof(TMPro.TMP_Text)) f.SetValue(script, Make<TMPro.TextMeshProUGUI>(f.Name));
+            else if (f.FieldType == typeof(TMPro.TMP_InputField)) f.SetValue(script, Make<TMPro.TMP_InputField>(f.Name));
+        }
+        return script;
+    }
+
+    protected static string Text(object script, string field) => Get(script, field) switch
+    {
+        UnityEngine.UI.Text t => t.text,
+        TMPro.TMP_Text t => t.text,
+        _ => null,
+    };
+
     /// <summary>Sets a field the way the Inspector does, private serialized ones included.</summary>
     protected static void Set(object target, string field, object value) =>
         target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).SetValue(target, value);
