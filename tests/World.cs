@@ -18,7 +18,7 @@ public abstract class World : IDisposable
         Host.Reset();
     }
 
-    public void Dispose()
+    public virtual void Dispose()
     {
         Host.Reset();
         if (Directory.Exists(DataPath)) Directory.Delete(DataPath, true);
