@@ -72,6 +72,7 @@ namespace AdiveryUnity
                 Later(() => Each(l => l.Error(new AdiveryError(placementId, "no ad is loaded for this placement"))));
                 return;
             }
+            Debug.Log("Adivery shows " + placementId);
             if (!placements[placementId]) return;
             var reward = new AdiveryReward(placementId, !CloseNextEarly);
             CloseNextEarly = false;

@@ -108,9 +108,13 @@ namespace UnityEngine
                     if (go.activeSelf && !c.destroyed && c is MonoBehaviour) action(c);
         }
 
-        internal static void Enable(Component c, bool awake)
+        internal static void Enable(Component c)
         {
-            if (awake) Call(c, "Awake");
+            if (!c.awoken)
+            {
+                c.awoken = true;
+                Call(c, "Awake");
+            }
             if (c.destroyed) return;
             c.enabledOnce = true;
             Call(c, "OnEnable");

@@ -38,7 +38,6 @@ namespace UnityEngine
     {
         internal readonly List<Component> components = new List<Component>();
         internal bool keptOnLoad;
-        bool awakened;
         public bool activeSelf { get; private set; } = true;
         public string tag { get; set; } = "Untagged";
         public Transform transform { get; }
@@ -52,7 +51,6 @@ namespace UnityEngine
             transform.owner = this;
             components.Add(transform);
             Host.objects.Add(this);
-            awakened = true;
         }
 
         public T AddComponent<T>() where T : Component, new()
@@ -61,7 +59,7 @@ namespace UnityEngine
             component.owner = this;
             Serializer.Fill(component);
             components.Add(component);
-            if (activeSelf) Host.Enable(component, awake: true);
+            if (activeSelf) Host.Enable(component);
             return component;
         }
 
@@ -75,10 +73,9 @@ namespace UnityEngine
             activeSelf = value;
             foreach (var c in components.ToArray())
             {
-                if (value) Host.Enable(c, awake: !awakened);
+                if (value) Host.Enable(c);
                 else Host.Disable(c);
             }
-            awakened = true;
         }
 
         public void SendMessage(string methodName, object value)
@@ -106,7 +103,7 @@ namespace UnityEngine
     public class Component : Object
     {
         internal GameObject owner;
-        internal bool enabledOnce, started;
+        internal bool awoken, enabledOnce, started;
         public GameObject gameObject => owner;
         public Transform transform => owner.transform;
         public string tag => owner.tag;
@@ -119,10 +116,7 @@ namespace UnityEngine
         public Vector3 position { get; set; }
     }
 
-    public class Behaviour : Component
-    {
-        public bool enabled { get; set; } = true;
-    }
+    public class Behaviour : Component { }
 
     public class Coroutine
     {
