@@ -106,6 +106,8 @@ public class PluginTests : World
         watcher.showRewardAd();
         Host.Frame();
         Assert.Equal("gift", Msgbox(watcher));
+        watcher.showInterAd();
+        Assert.Contains("Adivery shows inter-1", Host.Logs);
     }
 
     [Fact]
