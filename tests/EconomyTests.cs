@@ -176,7 +176,7 @@ public class WalletTests : World
         {
             PlayerPrefs.SetInt("Starseason3", count);
             Host.Frame();
-            Assert.Equal(shown, string.Concat(Enumerable.Range(0, 6).Where(i => items[i].activeSelf)));
+            Assert.Equal(shown, Shown(items));
         }
     }
 
@@ -190,7 +190,7 @@ public class WalletTests : World
         {
             PlayerPrefs.SetInt("winsCount", count);
             Host.Frame();
-            Assert.Equal(shown, string.Concat(Enumerable.Range(0, 5).Where(i => badges[i].activeSelf)));
+            Assert.Equal(shown, Shown(badges));
         }
     }
 

@@ -6,9 +6,8 @@ using Xunit;
 public class StageTests : World
 {
     /// <summary>Fills every GameObject field of the script with a new object, in declaration order.</summary>
-    static GameObject[] Stages(Component script) => script.GetType().GetFields()
-        .Where(f => f.FieldType == typeof(GameObject))
-        .Select(f => { var go = Npc(f.Name); f.SetValue(script, go); return go; }).ToArray();
+    static GameObject[] Stages(Component script) => Wire(script).GetType().GetFields()
+        .Where(f => f.FieldType == typeof(GameObject)).Select(f => (GameObject)f.GetValue(script)).ToArray();
 
     /// <summary>Ticks levelN alone, as the Inspector would.</summary>
     static void Tick(Component saver, int n)
@@ -25,7 +24,7 @@ public class StageTests : World
         {
             tick(n);
             Host.RunFor(0.04f);
-            var shown = string.Concat(Enumerable.Range(0, stages.Length).Where(i => stages[i].activeSelf));
+            var shown = Shown(stages);
             Assert.True(tokens[n - 1].Trim('-') == shown, $"level{n}: expected {tokens[n - 1]}, shown {shown}");
         }
     }
@@ -172,7 +171,7 @@ public class StageTests : World
             Host.Reset();
             var stages = Stages(new GameObject(name).Add(Reflect.Script(name)));
             Host.Frame();
-            Assert.Equal(tokens[n - 1].Trim('-'), string.Concat(Enumerable.Range(0, stages.Length).Where(i => stages[i].activeSelf)));
+            Assert.Equal(tokens[n - 1].Trim('-'), Shown(stages));
         }
     }
 
@@ -188,7 +187,7 @@ public class StageTests : World
         {
             script.GetType().GetMethod("AddCoins").Invoke(script, new object[] { stage });
             Host.Frame();
-            Assert.Equal(shown, string.Concat(Enumerable.Range(0, stages.Length).Where(i => stages[i].activeSelf)));
+            Assert.Equal(shown, Shown(stages));
         }
     }
 

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -50,6 +51,9 @@ public abstract class World : IDisposable
         }
         return script;
     }
+
+    /// <summary>The indices of the objects that are shown, as one string.</summary>
+    protected static string Shown(GameObject[] objects) => string.Concat(System.Linq.Enumerable.Range(0, objects.Length).Where(i => objects[i].activeSelf));
 
     protected static string Text(object script, string field) => Get(script, field) switch
     {
