@@ -16,9 +16,8 @@ namespace AdiveryUnity
 
     public class AdiveryReward
     {
-        public string PlacementId { get; }
         public bool IsRewarded { get; }
-        public AdiveryReward(string placementId, bool isRewarded) { PlacementId = placementId; IsRewarded = isRewarded; }
+        public AdiveryReward(bool isRewarded) { IsRewarded = isRewarded; }
     }
 
     public class AdiveryListener
@@ -45,7 +44,7 @@ namespace AdiveryUnity
         public static readonly List<BannerAd> Banners = new List<BannerAd>();
         /// <summary>Set by the host: the next rewarded ad shown is closed before its end.</summary>
         public static bool CloseNextEarly { get; set; }
-        public static string AppId { get; private set; }
+        static string AppId;
 
         public static void Configure(string appId)
         {
@@ -74,7 +73,7 @@ namespace AdiveryUnity
             }
             Debug.Log("Adivery shows " + placementId);
             if (!placements[placementId]) return;
-            var reward = new AdiveryReward(placementId, !CloseNextEarly);
+            var reward = new AdiveryReward(!CloseNextEarly);
             CloseNextEarly = false;
             Later(() => Each(l => l.Closed(reward)));
         }
@@ -121,7 +120,6 @@ namespace AdiveryUnity
     public class BannerAd
     {
         readonly string placementId;
-        public int Type { get; }
         public int Position { get; }
         public bool IsLoaded { get; private set; }
         public bool IsShown { get; private set; }
@@ -130,7 +128,6 @@ namespace AdiveryUnity
         public BannerAd(string placementId, int type, int position)
         {
             this.placementId = placementId;
-            Type = type;
             Position = position;
             Adivery.Banners.Add(this);
         }

@@ -9,7 +9,6 @@ namespace UnityEngine
         public float x, y;
         public Vector2(float x, float y) { this.x = x; this.y = y; }
         public static implicit operator Vector3(Vector2 v) => new Vector3(v.x, v.y, 0);
-        public override string ToString() => $"({x:F2}, {y:F2})";
     }
 
     public struct Vector3
@@ -21,13 +20,11 @@ namespace UnityEngine
         public static Vector3 operator -(Vector3 a, Vector3 b) => new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
         public static Vector3 operator *(Vector3 a, float d) => new Vector3(a.x * d, a.y * d, a.z * d);
         public static Vector3 operator *(float d, Vector3 a) => a * d;
-        public static implicit operator Vector2(Vector3 v) => new Vector2(v.x, v.y);
         public static Vector3 Lerp(Vector3 a, Vector3 b, float t)
         {
             t = Math.Clamp(t, 0f, 1f);
             return a + (b - a) * t;
         }
-        public override string ToString() => $"({x:F2}, {y:F2}, {z:F2})";
     }
 
     public struct Rect
@@ -47,8 +44,6 @@ namespace UnityEngine
         static readonly System.Random source = new System.Random();
         /// <summary>An int from min up to max, max excluded.</summary>
         public static int Range(int min, int max) => max <= min ? min : source.Next(min, max);
-        /// <summary>A float from min to max, both included.</summary>
-        public static float Range(float min, float max) => min + (float)source.NextDouble() * (max - min);
     }
 
     public static class Time
@@ -111,7 +106,7 @@ namespace UnityEngine
 
     public enum RuntimePlatform
     {
-        OSXEditor, OSXPlayer, WindowsPlayer, WindowsEditor, IPhonePlayer, Android, LinuxPlayer, LinuxEditor, WebGLPlayer
+        OSXEditor, OSXPlayer, WindowsPlayer, WindowsEditor, Android, LinuxPlayer, WebGLPlayer
     }
 
     public static class Application

@@ -42,8 +42,6 @@ namespace UnityEngine
         public string tag { get; set; } = "Untagged";
         public Transform transform { get; }
 
-        public GameObject() : this("New Game Object") { }
-
         public GameObject(string name)
         {
             this.name = name;
@@ -106,7 +104,6 @@ namespace UnityEngine
         internal bool awoken, enabledOnce, started;
         public GameObject gameObject => owner;
         public Transform transform => owner.transform;
-        public string tag => owner.tag;
         public T GetComponent<T>() where T : class => owner.GetComponent<T>();
         public bool CompareTag(string value) => owner.CompareTag(value);
     }
