@@ -100,6 +100,8 @@ public class PluginTests : World
         Assert.Equal(1, banner.Position);
         ads.HideBanner();
         Assert.False(banner.IsShown);
+        ads.ShowBanner();
+        Assert.True(banner.IsShown);
         Assert.True(ads.IsRewardedLoaded());
 
         var watcher = Watcher();
