@@ -98,7 +98,7 @@ public class TimerTests : World
         Host.Frame();
         Assert.True(timer.falsse.activeSelf);
         Assert.False(timer.truee.activeSelf);
-        Assert.InRange(DateTime.Now - DateTime.Parse(PlayerPrefs.GetString("lastLoginn")), TimeSpan.Zero, TimeSpan.FromMinutes(1));
+        AssertSavedNow("lastLoginn");
     }
 
     [Fact]
@@ -109,7 +109,7 @@ public class TimerTests : World
         Host.Frame();
         Assert.True(timer.truee.activeSelf);
         Assert.False(timer.falsse.activeSelf);
-        Assert.InRange(DateTime.Now - DateTime.Parse(PlayerPrefs.GetString("lastLoginn")), TimeSpan.Zero, TimeSpan.FromMinutes(1));
+        AssertSavedNow("lastLoginn");
     }
 
     [Fact]

@@ -149,7 +149,7 @@ public class WalletTests : World
         Assert.Equal(coins.ToString(), Text(wallet, "coinText"));
         Assert.Equal(state, State((GameObject)Get(wallet, "npctrue")));
         if (state != null && name != "qabztimer" && name != "dastmozd") Assert.Equal((coins - 1000).ToString(), Text(wallet, "reportText"));
-        Assert.InRange(System.DateTime.Now - System.DateTime.Parse(PlayerPrefs.GetString(key)), System.TimeSpan.Zero, System.TimeSpan.FromMinutes(1));
+        AssertSavedNow(key);
     }
 
     [Fact]
