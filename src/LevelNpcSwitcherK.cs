@@ -53,7 +53,7 @@ public class LevelNpcSwitcherK : MonoBehaviour
             theNPC6.SetActive(false);
         }
 
-        if (PlayerPrefs.GetInt("currentLevelek", 1) == 1)
+        if (PlayerPrefs.GetInt("currentLevelek", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);
@@ -63,7 +63,7 @@ public class LevelNpcSwitcherK : MonoBehaviour
             theNPC5.SetActive(false);
             theNPC6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("currentLevelek", 2) == 2)
+        if (PlayerPrefs.GetInt("currentLevelek", 0) == 2)
         {
             theNPC2.SetActive(true);
             theNPC1.SetActive(false);
@@ -73,7 +73,7 @@ public class LevelNpcSwitcherK : MonoBehaviour
             theNPC5.SetActive(false);
             theNPC6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("currentLevelek", 3) == 3)
+        if (PlayerPrefs.GetInt("currentLevelek", 0) == 3)
         {
             theNPC3.SetActive(true);
             theNPC1.SetActive(false);
@@ -83,7 +83,7 @@ public class LevelNpcSwitcherK : MonoBehaviour
             theNPC5.SetActive(false);
             theNPC6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("currentLevelek", 4) == 4)
+        if (PlayerPrefs.GetInt("currentLevelek", 0) == 4)
         {
             theNPC4.SetActive(true);
             theNPC1.SetActive(false);
@@ -93,7 +93,7 @@ public class LevelNpcSwitcherK : MonoBehaviour
             theNPC5.SetActive(false);
             theNPC6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("currentLevelek", 5) == 5)
+        if (PlayerPrefs.GetInt("currentLevelek", 0) == 5)
         {
             theNPC5.SetActive(true);
             theNPC4.SetActive(false);
@@ -103,7 +103,7 @@ public class LevelNpcSwitcherK : MonoBehaviour
             theNPC3.SetActive(false);
             theNPC6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("currentLevelek", 6) == 6)
+        if (PlayerPrefs.GetInt("currentLevelek", 0) == 6)
         {
             theNPC6.SetActive(true);
             theNPC4.SetActive(false);
@@ -114,7 +114,7 @@ public class LevelNpcSwitcherK : MonoBehaviour
             theNPC3.SetActive(false);
         }
         // Stored values 7, 8 and 9 hide all seven NPCs.
-        if (PlayerPrefs.GetInt("currentLevelek", 7) == 7)
+        if (PlayerPrefs.GetInt("currentLevelek", 0) == 7)
         {
             theNPC2.SetActive(false);
             theNPC1.SetActive(false);
@@ -124,7 +124,7 @@ public class LevelNpcSwitcherK : MonoBehaviour
             theNPC6.SetActive(false);
             theNPC5.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("currentLevelek", 8) == 8)
+        if (PlayerPrefs.GetInt("currentLevelek", 0) == 8)
         {
             theNPC2.SetActive(false);
             theNPC1.SetActive(false);
@@ -134,7 +134,7 @@ public class LevelNpcSwitcherK : MonoBehaviour
             theNPC6.SetActive(false);
             theNPC5.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("currentLevelek", 9) == 9)
+        if (PlayerPrefs.GetInt("currentLevelek", 0) == 9)
         {
             theNPC2.SetActive(false);
             theNPC1.SetActive(false);

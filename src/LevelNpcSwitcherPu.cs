@@ -50,7 +50,7 @@ public class LevelNpcSwitcherPu : MonoBehaviour
             theNPC6.SetActive(false);
         }
 
-        if (PlayerPrefs.GetInt("pu", 1) == 1)
+        if (PlayerPrefs.GetInt("pu", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);

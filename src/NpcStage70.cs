@@ -43,7 +43,7 @@ public class NpcStage70 : MonoBehaviour
             theNPC6.SetActive(false);
 
         }
-        if (PlayerPrefs.GetInt("70", 1) == 1)
+        if (PlayerPrefs.GetInt("70", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);

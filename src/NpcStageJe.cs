@@ -50,7 +50,7 @@ public class NpcStageJe : MonoBehaviour
 
         }
         // The second argument is only the default used when "je" has never been saved.
-        if (PlayerPrefs.GetInt("je", 1) == 1)
+        if (PlayerPrefs.GetInt("je", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);
@@ -61,7 +61,7 @@ public class NpcStageJe : MonoBehaviour
             theNPC6.SetActive(false);
 
         }
-        if (PlayerPrefs.GetInt("je", 2) == 2)
+        if (PlayerPrefs.GetInt("je", 0) == 2)
         {
             theNPC1.SetActive(false);
             theNPC.SetActive(false);
@@ -72,7 +72,7 @@ public class NpcStageJe : MonoBehaviour
             theNPC6.SetActive(false);
 
         }
-        if (PlayerPrefs.GetInt("je", 3) == 3)
+        if (PlayerPrefs.GetInt("je", 0) == 3)
         {
             theNPC1.SetActive(false);
             theNPC.SetActive(false);
@@ -84,7 +84,7 @@ public class NpcStageJe : MonoBehaviour
 
         }
         // No block handles 5 or 6, so theNPC5 and theNPC6 are only ever switched off here.
-        if (PlayerPrefs.GetInt("je", 4) == 4)
+        if (PlayerPrefs.GetInt("je", 0) == 4)
         {
             theNPC1.SetActive(false);
             theNPC.SetActive(false);

@@ -45,7 +45,7 @@ public class NpcStageQ : MonoBehaviour
         }
         // Value 1 shows only theNPC1; it runs after the block above and hides what that block
         // showed.
-        if (PlayerPrefs.GetInt("q", 1) == 1)
+        if (PlayerPrefs.GetInt("q", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);

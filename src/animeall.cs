@@ -47,9 +47,8 @@ public class animeall : MonoBehaviour
             theNPC6.SetActive(false);
         }
 
-        // The default here is 1, so with no saved key both checks pass and this later block leaves
-        // theNPC1 active.
-        if (PlayerPrefs.GetInt("anall", 1) == 1)
+        // A missing key reads 0 here too, so this block runs only for a saved 1.
+        if (PlayerPrefs.GetInt("anall", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);

@@ -43,9 +43,8 @@ public class kidman : MonoBehaviour
             PlayerPrefs.SetInt("kidmanag", 3);
         }
 
-        // Each check defaults to its own value, so with no saved key all four pass and the last
-        // one leaves theNPC3 active. A saved value passes only its own block, so a saved 2 shows
-        // theNPC2.
+        // Each check defaults to 0, so with no saved key only the first passes and theNPC is
+        // active. A saved value passes only its own block, so a saved 2 shows theNPC2.
         if (PlayerPrefs.GetInt("kidmanag", 0) == 0)
         {
             theNPC.SetActive(true);
@@ -58,7 +57,7 @@ public class kidman : MonoBehaviour
             theNPC6.SetActive(false);
         }
 
-        if (PlayerPrefs.GetInt("kidmanag", 1) == 1)
+        if (PlayerPrefs.GetInt("kidmanag", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);
@@ -70,7 +69,7 @@ public class kidman : MonoBehaviour
             theNPC6.SetActive(false);
         }
 
-        if (PlayerPrefs.GetInt("kidmanag", 2) == 2)
+        if (PlayerPrefs.GetInt("kidmanag", 0) == 2)
         {
             theNPC1.SetActive(false);
             theNPC.SetActive(false);
@@ -82,7 +81,7 @@ public class kidman : MonoBehaviour
             theNPC6.SetActive(false);
         }
 
-        if (PlayerPrefs.GetInt("kidmanag", 3) == 3)
+        if (PlayerPrefs.GetInt("kidmanag", 0) == 3)
         {
             theNPC1.SetActive(false);
             theNPC.SetActive(false);

@@ -22,7 +22,7 @@ public class lodba2 : MonoBehaviour {
 			theNPC5.SetActive(false);
 			theNPC6.SetActive(false);
 		}
-		if(PlayerPrefs.GetInt ("ba2", 1) == 1)
+		if(PlayerPrefs.GetInt ("ba2", 0) == 1)
 		{
 			theNPC1.SetActive(true);
 			theNPC.SetActive(false);
@@ -32,7 +32,7 @@ public class lodba2 : MonoBehaviour {
 			theNPC5.SetActive(false);
 			theNPC6.SetActive(false);
 		}
-		if(PlayerPrefs.GetInt ("ba2", 2) == 2)
+		if(PlayerPrefs.GetInt ("ba2", 0) == 2)
 		{
 			theNPC1.SetActive(false);
 			theNPC.SetActive(false);

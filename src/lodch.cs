@@ -40,7 +40,7 @@ public class lodch : MonoBehaviour
 			theNPC5.SetActive(false);
 			theNPC6.SetActive(false);
 		}
-		if(PlayerPrefs.GetInt ("che", 1) == 1)
+		if(PlayerPrefs.GetInt ("che", 0) == 1)
 		{
 			theNPC1.SetActive(true);
 			theNPC.SetActive(false);

@@ -40,7 +40,7 @@ public class loddi : MonoBehaviour
 			theNPC5.SetActive(false);
 			theNPC6.SetActive(false);
 		}
-		if(PlayerPrefs.GetInt ("di", 1) == 1)
+		if(PlayerPrefs.GetInt ("di", 0) == 1)
 		{
 			theNPC1.SetActive(true);
 			theNPC.SetActive(false);
@@ -50,7 +50,7 @@ public class loddi : MonoBehaviour
 			theNPC5.SetActive(false);
 			theNPC6.SetActive(false);
 		}
-		if(PlayerPrefs.GetInt ("di", 2) == 2)
+		if(PlayerPrefs.GetInt ("di", 0) == 2)
 		{
 			theNPC1.SetActive(false);
 			theNPC.SetActive(false);

@@ -51,9 +51,9 @@ public class lodhom : MonoBehaviour
 			PlayerPrefs.SetInt("hamms", 4);
 		}
 		
-		// Each GetInt uses a default equal to the value it tests. So when "hamms" has never been
-		// saved, every block below runs and the last one leaves theNPC5 shown. A saved value
-		// outside 0 to 5 matches no block, and the objects keep their previous state.
+		// Each GetInt defaults to 0, so when "hamms" has never been saved the first block
+		// shows theNPC. A saved value outside 0 to 5 matches no block, and the objects keep their
+		// previous state.
 		if(PlayerPrefs.GetInt("hamms", 0) == 0){
 			this.theNPC.SetActive(true);
 			this.theNPC1.SetActive(false);
@@ -64,7 +64,7 @@ public class lodhom : MonoBehaviour
 			this.theNPC6.SetActive(false);
 		}
 		
-		if(PlayerPrefs.GetInt("hamms", 1) == 1){
+		if(PlayerPrefs.GetInt("hamms", 0) == 1){
 			this.theNPC1.SetActive(true);
 			this.theNPC.SetActive(false);
 			this.theNPC2.SetActive(false);
@@ -74,7 +74,7 @@ public class lodhom : MonoBehaviour
 			this.theNPC6.SetActive(false);
 		}
 		
-		if(PlayerPrefs.GetInt("hamms", 2) == 2){
+		if(PlayerPrefs.GetInt("hamms", 0) == 2){
 			this.theNPC2.SetActive(true);
 			this.theNPC.SetActive(false);
 			this.theNPC1.SetActive(false);
@@ -84,7 +84,7 @@ public class lodhom : MonoBehaviour
 			this.theNPC6.SetActive(false);
 		}
 		
-		if(PlayerPrefs.GetInt("hamms", 3) == 3){
+		if(PlayerPrefs.GetInt("hamms", 0) == 3){
 			this.theNPC3.SetActive(true);  
 			this.theNPC.SetActive(false);  
 			this.theNPC2.SetActive(false);               
@@ -94,7 +94,7 @@ public class lodhom : MonoBehaviour
 			this.theNPC6.SetActive(false);
 		}
 		
-		if(PlayerPrefs.GetInt("hamms", 4) == 4){
+		if(PlayerPrefs.GetInt("hamms", 0) == 4){
 			this.theNPC4.SetActive(true);  
 			this.theNPC.SetActive(false);  
 			this.theNPC1.SetActive(false);               
@@ -104,7 +104,7 @@ public class lodhom : MonoBehaviour
 			this.theNPC6.SetActive(false);
 		}
 		
-		if(PlayerPrefs.GetInt("hamms", 5) == 5){
+		if(PlayerPrefs.GetInt("hamms", 0) == 5){
 			this.theNPC5.SetActive(true);  
 			this.theNPC.SetActive(false);  
 			this.theNPC1.SetActive(false);               

@@ -40,7 +40,7 @@ public class lodis : MonoBehaviour
 			theNPC5.SetActive(false);
 			theNPC6.SetActive(false);
 		}
-		if(PlayerPrefs.GetInt ("is", 1) == 1)
+		if(PlayerPrefs.GetInt ("is", 0) == 1)
 		{
 			theNPC1.SetActive(true);
 			theNPC.SetActive(false);
@@ -50,7 +50,7 @@ public class lodis : MonoBehaviour
 			theNPC5.SetActive(false);
 			theNPC6.SetActive(false);
 		}
-		if(PlayerPrefs.GetInt ("is", 2) == 2)
+		if(PlayerPrefs.GetInt ("is", 0) == 2)
 		{
 			theNPC1.SetActive(false);
 			theNPC.SetActive(false);

@@ -49,7 +49,7 @@ public class lodmo : MonoBehaviour
             theNPC6.SetActive(false);
 
         }
-        if (PlayerPrefs.GetInt("mo", 1) == 1)
+        if (PlayerPrefs.GetInt("mo", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);
@@ -60,7 +60,7 @@ public class lodmo : MonoBehaviour
             theNPC6.SetActive(false);
 
         }
-        if (PlayerPrefs.GetInt("mo", 2) == 2)
+        if (PlayerPrefs.GetInt("mo", 0) == 2)
         {
             theNPC2.SetActive(true);
             theNPC1.SetActive(false);
@@ -71,7 +71,7 @@ public class lodmo : MonoBehaviour
             theNPC6.SetActive(false);
 
         }
-        if (PlayerPrefs.GetInt("mo", 3) == 3)
+        if (PlayerPrefs.GetInt("mo", 0) == 3)
         {
             theNPC3.SetActive(true);
             theNPC1.SetActive(false);
@@ -82,7 +82,7 @@ public class lodmo : MonoBehaviour
             theNPC6.SetActive(false);
 
         }
-        if (PlayerPrefs.GetInt("mo", 4) == 4)
+        if (PlayerPrefs.GetInt("mo", 0) == 4)
         {
             theNPC4.SetActive(true);
             theNPC1.SetActive(false);
@@ -93,7 +93,7 @@ public class lodmo : MonoBehaviour
             theNPC6.SetActive(false);
 
         }
-        if (PlayerPrefs.GetInt("mo", 5) == 5)
+        if (PlayerPrefs.GetInt("mo", 0) == 5)
         {
             theNPC5.SetActive(true);
             theNPC4.SetActive(false);
@@ -105,7 +105,7 @@ public class lodmo : MonoBehaviour
 
         }
         // theNPC6 is the last object, so this is the highest value that shows anything.
-        if (PlayerPrefs.GetInt("mo", 6) == 6)
+        if (PlayerPrefs.GetInt("mo", 0) == 6)
         {
             theNPC6.SetActive(true);
             theNPC4.SetActive(false);
@@ -117,7 +117,7 @@ public class lodmo : MonoBehaviour
 
         }
         // For 7, 8 and 9 every object is hidden, so nothing from this set stays visible.
-        if (PlayerPrefs.GetInt("mo", 7) == 7)
+        if (PlayerPrefs.GetInt("mo", 0) == 7)
         {
             theNPC2.SetActive(false);
             theNPC1.SetActive(false);
@@ -129,7 +129,7 @@ public class lodmo : MonoBehaviour
 
 
         }
-        if (PlayerPrefs.GetInt("mo", 8) == 8)
+        if (PlayerPrefs.GetInt("mo", 0) == 8)
         {
             theNPC2.SetActive(false);
             theNPC1.SetActive(false);
@@ -141,7 +141,7 @@ public class lodmo : MonoBehaviour
 
 
         }
-        if (PlayerPrefs.GetInt("mo", 9) == 9)
+        if (PlayerPrefs.GetInt("mo", 0) == 9)
         {
             theNPC2.SetActive(false);
             theNPC1.SetActive(false);

@@ -47,7 +47,7 @@ public class lodmos : MonoBehaviour
             theNPC6.SetActive(false);
 
         }
-        if (PlayerPrefs.GetInt("mos", 1) == 1)
+        if (PlayerPrefs.GetInt("mos", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);
@@ -58,7 +58,7 @@ public class lodmos : MonoBehaviour
             theNPC6.SetActive(false);
 
         }
-        if (PlayerPrefs.GetInt("mos", 2) == 2)
+        if (PlayerPrefs.GetInt("mos", 0) == 2)
         {
             theNPC1.SetActive(false);
             theNPC.SetActive(false);
@@ -69,7 +69,7 @@ public class lodmos : MonoBehaviour
             theNPC6.SetActive(false);
 
         }
-        if (PlayerPrefs.GetInt("mos", 3) == 3)
+        if (PlayerPrefs.GetInt("mos", 0) == 3)
         {
             theNPC1.SetActive(false);
             theNPC.SetActive(false);

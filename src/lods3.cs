@@ -31,7 +31,7 @@ public class lods3 : MonoBehaviour
             theNPC6.SetActive(false);
 
         }
-        if (PlayerPrefs.GetInt("b3", 1) == 1)
+        if (PlayerPrefs.GetInt("b3", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);

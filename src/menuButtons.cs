@@ -33,40 +33,40 @@ public class menuButtons : MonoBehaviour
         {
             SceneManager.LoadScene(level1);
         }
-        if (PlayerPrefs.GetInt("currentLevel", 1) == 1)
+        if (PlayerPrefs.GetInt("currentLevel", 0) == 1)
         {
             SceneManager.LoadScene(level2);
         }
 
-        if (PlayerPrefs.GetInt("currentLevel", 2) == 2)
+        if (PlayerPrefs.GetInt("currentLevel", 0) == 2)
         {
             SceneManager.LoadScene(level3);
         }
-        if (PlayerPrefs.GetInt("currentLevel", 3) == 3)
+        if (PlayerPrefs.GetInt("currentLevel", 0) == 3)
         {
             SceneManager.LoadScene(level4);
         }
-        if (PlayerPrefs.GetInt("currentLevel", 4) == 4)
+        if (PlayerPrefs.GetInt("currentLevel", 0) == 4)
         {
             SceneManager.LoadScene(level5);
         }
-        if (PlayerPrefs.GetInt("currentLevel", 5) == 5)
+        if (PlayerPrefs.GetInt("currentLevel", 0) == 5)
         {
             SceneManager.LoadScene(level6);
         }
-        if (PlayerPrefs.GetInt("currentLevel", 6) == 6)
+        if (PlayerPrefs.GetInt("currentLevel", 0) == 6)
         {
             SceneManager.LoadScene(level7);
         }
-        if (PlayerPrefs.GetInt("currentLevel", 7) == 7)
+        if (PlayerPrefs.GetInt("currentLevel", 0) == 7)
         {
             SceneManager.LoadScene(level8);
         }
-        if (PlayerPrefs.GetInt("currentLevel", 8) == 8)
+        if (PlayerPrefs.GetInt("currentLevel", 0) == 8)
         {
             SceneManager.LoadScene(level9);
         }
-        if (PlayerPrefs.GetInt("currentLevel", 9) == 9)
+        if (PlayerPrefs.GetInt("currentLevel", 0) == 9)
         {
             SceneManager.LoadScene(level10);
         }

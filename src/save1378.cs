@@ -42,8 +42,8 @@ public class save1378 : MonoBehaviour
 
 
 
-        // Each read falls back to its own index, so with no stored value both blocks match and
-        // theNPC1 stays shown.
+        // Each read falls back to 0, so with no stored value only the first block matches and
+        // theNPC stays shown.
         if (PlayerPrefs.GetInt("s1378", 0) == 0)
         {
             theNPC.SetActive(true);
@@ -54,7 +54,7 @@ public class save1378 : MonoBehaviour
             theNPC5.SetActive(false);
             theNPC6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("s1378", 1) == 1)
+        if (PlayerPrefs.GetInt("s1378", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);

@@ -58,8 +58,8 @@ public class saveactivi : MonoBehaviour
 
 
 
-        // Each read passes its own index as the fallback, so with no stored value every block
-        // matches and theNPC4 ends up shown. With a stored value only one block matches.
+        // Each read falls back to 0, so with no stored value only the first block matches and
+        // theNPC is shown. With a stored value only one block matches.
         if (PlayerPrefs.GetInt("acti", 0) == 0)
         {
             theNPC.SetActive(true);
@@ -70,7 +70,7 @@ public class saveactivi : MonoBehaviour
             theNPC5.SetActive(false);
             theNPC6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("acti", 1) == 1)
+        if (PlayerPrefs.GetInt("acti", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);
@@ -81,7 +81,7 @@ public class saveactivi : MonoBehaviour
             theNPC6.SetActive(false);
         }
 
-        if (PlayerPrefs.GetInt("acti", 2) == 2)
+        if (PlayerPrefs.GetInt("acti", 0) == 2)
         {
             theNPC2.SetActive(true);
             theNPC.SetActive(false);
@@ -92,7 +92,7 @@ public class saveactivi : MonoBehaviour
             theNPC6.SetActive(false);
         }
 
-        if (PlayerPrefs.GetInt("acti", 3) == 3)
+        if (PlayerPrefs.GetInt("acti", 0) == 3)
         {
             theNPC3.SetActive(true);
             theNPC.SetActive(false);
@@ -102,7 +102,7 @@ public class saveactivi : MonoBehaviour
             theNPC5.SetActive(false);
             theNPC6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("acti", 4) == 4)
+        if (PlayerPrefs.GetInt("acti", 0) == 4)
         {
             theNPC4.SetActive(true);
             theNPC.SetActive(false);

@@ -49,8 +49,8 @@ public class saveapart : MonoBehaviour
 
 
 
-        // Each read falls back to its own index, so with no stored value all three blocks match
-        // and theNPC2 ends up shown.
+        // Each read falls back to 0, so with no stored value only the first block matches
+        // and theNPC is shown.
         if (PlayerPrefs.GetInt("aparttt", 0) == 0)
         {
             theNPC.SetActive(true);
@@ -61,7 +61,7 @@ public class saveapart : MonoBehaviour
             theNPC5.SetActive(false);
             theNPC6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("aparttt", 1) == 1)
+        if (PlayerPrefs.GetInt("aparttt", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);
@@ -72,7 +72,7 @@ public class saveapart : MonoBehaviour
             theNPC6.SetActive(false);
         }
 
-        if (PlayerPrefs.GetInt("aparttt", 2) == 2)
+        if (PlayerPrefs.GetInt("aparttt", 0) == 2)
         {
             theNPC2.SetActive(true);
             theNPC.SetActive(false);

@@ -49,9 +49,8 @@ public class savebackp : MonoBehaviour
 			PlayerPrefs.SetInt("backp", 4);
 		}
 		
-		// Because each GetInt default equals its tested value, an unsaved key satisfies every
-		// block and theNPC5 stays shown. Only level1 to level5 can write a value, so 5 itself is
-		// reached only through that default or a write from elsewhere.
+		// Each GetInt defaults to 0, so an unsaved key shows theNPC. Only level1 to level5
+		// can write a value, so 5 is reached only through a write from elsewhere.
 		if(PlayerPrefs.GetInt("backp", 0) == 0){
 			this.theNPC.SetActive(true);
 			this.theNPC1.SetActive(false);
@@ -62,7 +61,7 @@ public class savebackp : MonoBehaviour
 			this.theNPC6.SetActive(false);
 		}
 		
-		if(PlayerPrefs.GetInt("backp", 1) == 1){
+		if(PlayerPrefs.GetInt("backp", 0) == 1){
 			this.theNPC1.SetActive(true);
 			this.theNPC.SetActive(false);
 			this.theNPC2.SetActive(false);
@@ -72,7 +71,7 @@ public class savebackp : MonoBehaviour
 			this.theNPC6.SetActive(false);
 		}
 		
-		if(PlayerPrefs.GetInt("backp", 2) == 2){
+		if(PlayerPrefs.GetInt("backp", 0) == 2){
 			this.theNPC2.SetActive(true);
 			this.theNPC.SetActive(false);
 			this.theNPC1.SetActive(false);
@@ -82,7 +81,7 @@ public class savebackp : MonoBehaviour
 			this.theNPC6.SetActive(false);
 		}
 		
-		if(PlayerPrefs.GetInt("backp", 3) == 3){
+		if(PlayerPrefs.GetInt("backp", 0) == 3){
 			this.theNPC3.SetActive(true);  
 			this.theNPC.SetActive(false);  
 			this.theNPC2.SetActive(false);               
@@ -92,7 +91,7 @@ public class savebackp : MonoBehaviour
 			this.theNPC6.SetActive(false);
 		}
 		
-		if(PlayerPrefs.GetInt("backp", 4) == 4){
+		if(PlayerPrefs.GetInt("backp", 0) == 4){
 			this.theNPC4.SetActive(true);  
 			this.theNPC.SetActive(false);  
 			this.theNPC1.SetActive(false);               
@@ -102,7 +101,7 @@ public class savebackp : MonoBehaviour
 			this.theNPC6.SetActive(false);
 		}
 		
-		if(PlayerPrefs.GetInt("backp", 5) == 5){
+		if(PlayerPrefs.GetInt("backp", 0) == 5){
 			this.theNPC5.SetActive(true);  
 			this.theNPC.SetActive(false);  
 			this.theNPC1.SetActive(false);               

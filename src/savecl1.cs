@@ -41,8 +41,8 @@ public class savecl1 : MonoBehaviour
 
 
 
-        // Each read falls back to its own index, so with the key absent both blocks run and
-        // theNPC1 is left active.
+        // Each read falls back to 0, so with the key absent only the first block runs and
+        // theNPC is left active.
         if (PlayerPrefs.GetInt("cl1lsa", 0) == 0)
         {
             theNPC.SetActive(true);
@@ -53,7 +53,7 @@ public class savecl1 : MonoBehaviour
             theNPC5.SetActive(false);
             theNPC6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("cl1lsa", 1) == 1)
+        if (PlayerPrefs.GetInt("cl1lsa", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);

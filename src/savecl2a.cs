@@ -42,8 +42,8 @@ public class savecl2a : MonoBehaviour
 
 
 
-        // Each read falls back to its own index, so with the key absent both blocks run and
-        // theNPC1 is left active.
+        // Each read falls back to 0, so with the key absent only the first block runs and
+        // theNPC is left active.
         if (PlayerPrefs.GetInt("cl2lsa", 0) == 0)
         {
             theNPC.SetActive(true);
@@ -54,7 +54,7 @@ public class savecl2a : MonoBehaviour
             theNPC5.SetActive(false);
             theNPC6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("cl2lsa", 1) == 1)
+        if (PlayerPrefs.GetInt("cl2lsa", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);

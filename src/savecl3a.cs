@@ -40,7 +40,7 @@ public class savecl3a : MonoBehaviour
             PlayerPrefs.SetInt("cl3lsa", 1);
         }
 
-        // With no saved key this reads 0, so theNPC is shown first, then hidden by the next check.
+        // With no saved key this reads 0, so theNPC is shown.
         if (PlayerPrefs.GetInt("cl3lsa") == 0)
         {
             theNPC.SetActive(true);
@@ -53,9 +53,8 @@ public class savecl3a : MonoBehaviour
 
 
         }
-        // With no saved key this reads 1 and runs after the check above, so theNPC1 is what stays
-        // visible. Any saved value other than 0 or 1 leaves every character as it was.
-        if (PlayerPrefs.GetInt("cl3lsa", 1) == 1)
+        // Any saved value other than 0 or 1 leaves every character as it was.
+        if (PlayerPrefs.GetInt("cl3lsa", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);

@@ -40,7 +40,7 @@ public class savecoinf : MonoBehaviour
             PlayerPrefs.SetInt("freec", 1);
         }
 
-        // An unsaved key reads 0 here, but the check below runs later and overrides it.
+        // An unsaved key reads 0 here, so theNPC is shown by default.
         if (PlayerPrefs.GetInt("freec") == 0)
         {
             theNPC.SetActive(true);
@@ -53,9 +53,8 @@ public class savecoinf : MonoBehaviour
 
 
         }
-        // An unsaved key reads 1 here, so theNPC1 is shown by default. Values other than 0 or 1
-        // change nothing.
-        if (PlayerPrefs.GetInt("freec", 1) == 1)
+        // Values other than 0 or 1 change nothing.
+        if (PlayerPrefs.GetInt("freec", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);

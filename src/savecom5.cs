@@ -39,8 +39,8 @@ public class savecom5 : MonoBehaviour
             PlayerPrefs.SetInt("com5sadasasasa", 2);
         }
 
-        // Each check defaults to its own value, so with no saved key all three pass and the last
-        // block leaves theNPC2 active. A saved 1 passes only the middle block.
+        // Each check defaults to 0, so with no saved key only the first passes and theNPC stays
+        // active. A saved 1 passes only the middle block.
         if (PlayerPrefs.GetInt("com5sadasasasa", 0) == 0)
         {
             theNPC.SetActive(true);
@@ -53,7 +53,7 @@ public class savecom5 : MonoBehaviour
             theNPC6.SetActive(false);
         }
 
-        if (PlayerPrefs.GetInt("com5sadasasasa", 1) == 1)
+        if (PlayerPrefs.GetInt("com5sadasasasa", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);
@@ -65,7 +65,7 @@ public class savecom5 : MonoBehaviour
             theNPC6.SetActive(false);
         }
 
-        if (PlayerPrefs.GetInt("com5sadasasasa", 2) == 2)
+        if (PlayerPrefs.GetInt("com5sadasasasa", 0) == 2)
         {
             theNPC1.SetActive(false);
             theNPC.SetActive(false);

@@ -66,7 +66,7 @@ public class savedatechek : MonoBehaviour
 
         }
         // Value 1 hides every object in the set.
-        if (PlayerPrefs.GetInt("datach", 1) == 1)
+        if (PlayerPrefs.GetInt("datach", 0) == 1)
         {
             theNPC1.SetActive(false);
             theNPC.SetActive(false);
@@ -77,7 +77,7 @@ public class savedatechek : MonoBehaviour
             theNPC6.SetActive(false);
 
         }
-        if (PlayerPrefs.GetInt("datach", 2) == 2)
+        if (PlayerPrefs.GetInt("datach", 0) == 2)
         {
             theNPC2.SetActive(true);
             theNPC.SetActive(false);
@@ -88,7 +88,7 @@ public class savedatechek : MonoBehaviour
             theNPC6.SetActive(false);
 
         }
-        if (PlayerPrefs.GetInt("datach", 3) == 3)
+        if (PlayerPrefs.GetInt("datach", 0) == 3)
         {
             theNPC3.SetActive(true);
             theNPC.SetActive(false);
@@ -99,7 +99,7 @@ public class savedatechek : MonoBehaviour
             theNPC6.SetActive(false);
 
         }
-        if (PlayerPrefs.GetInt("datach", 4) == 4)
+        if (PlayerPrefs.GetInt("datach", 0) == 4)
         {
             theNPC4.SetActive(true);
             theNPC.SetActive(false);
@@ -111,7 +111,7 @@ public class savedatechek : MonoBehaviour
 
         }
         // Value 5 shows theNPC5; no value shows theNPC6.
-        if (PlayerPrefs.GetInt("datach", 5) == 5)
+        if (PlayerPrefs.GetInt("datach", 0) == 5)
         {
             theNPC5.SetActive(true);
             theNPC.SetActive(false);

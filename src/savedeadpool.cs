@@ -34,10 +34,10 @@ public class savedeadpool : MonoBehaviour
             PlayerPrefs.SetInt("deadpool", 1);
         }
 
-        // A missing key reads as 0 here, hiding every NPC.
+        // A missing key reads as 0 here, showing theNPC and hiding the rest.
         if (PlayerPrefs.GetInt("deadpool", 0) == 0)
         {
-            theNPC.SetActive(false);
+            theNPC.SetActive(true);
             theNPC1.SetActive(false);
             theNPC2.SetActive(false);
             theNPC3.SetActive(false);
@@ -46,9 +46,8 @@ public class savedeadpool : MonoBehaviour
             theNPC6.SetActive(false);
         }
 
-        // A missing key reads as 1 here, so theNPC1 ends up shown after the block above. Other
-        // stored values change nothing.
-        if (PlayerPrefs.GetInt("deadpool", 1) == 1)
+        // A saved 1 shows theNPC1. Other stored values change nothing.
+        if (PlayerPrefs.GetInt("deadpool", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);

@@ -44,8 +44,8 @@ public class saveeste : MonoBehaviour
 
 
 
-        // Each read passes its own index as the fallback, so with no stored value both blocks
-        // match and theNPC1 ends up shown.
+        // Each read falls back to 0, so with no stored value only the first block matches
+        // and theNPC is shown.
         if (PlayerPrefs.GetInt("estekhh", 0) == 0)
         {
             theNPC.SetActive(true);
@@ -56,7 +56,7 @@ public class saveeste : MonoBehaviour
             theNPC5.SetActive(false);
             theNPC6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("estekhh", 1) == 1)
+        if (PlayerPrefs.GetInt("estekhh", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);

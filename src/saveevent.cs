@@ -40,7 +40,7 @@ public class saveevent : MonoBehaviour
 
 
 
-        // These are not else-if. A missing key matches all three, and theNPC2 wins.
+        // These are not else-if, but each reads a missing key as 0, so theNPC is shown.
         if (PlayerPrefs.GetInt("saveev", 0) == 0)
         {
 
@@ -55,7 +55,7 @@ public class saveevent : MonoBehaviour
         }
 
         // Values outside 0..2 change no object.
-        if (PlayerPrefs.GetInt("saveev", 1) == 1)
+        if (PlayerPrefs.GetInt("saveev", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);
@@ -66,8 +66,8 @@ public class saveevent : MonoBehaviour
             theNPC6.SetActive(false);
         }
 
-        // Runs last and decides the result when the key is missing.
-        if (PlayerPrefs.GetInt("saveev", 2) == 2)
+        // Runs last, so it decides the result when several blocks match.
+        if (PlayerPrefs.GetInt("saveev", 0) == 2)
         {
             theNPC1.SetActive(false);
             theNPC.SetActive(false);

@@ -37,7 +37,7 @@ public class saveeynaki : MonoBehaviour
 		}
 		
 		
-		// Each default matches its test, so an unsaved key runs both blocks and leaves theNPC1
+		// Each default is 0, so an unsaved key runs only the first block and leaves theNPC
 		// shown. Values other than 0 or 1 change nothing.
 		if(PlayerPrefs.GetInt("eynakki", 0) == 0){
 			this.theNPC.SetActive(true);
@@ -49,7 +49,7 @@ public class saveeynaki : MonoBehaviour
 			this.theNPC6.SetActive(false);
 		}
 		
-		if(PlayerPrefs.GetInt("eynakki", 1) == 1){
+		if(PlayerPrefs.GetInt("eynakki", 0) == 1){
 			this.theNPC1.SetActive(true);
 			this.theNPC.SetActive(false);
 			this.theNPC2.SetActive(false);

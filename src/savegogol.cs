@@ -49,8 +49,8 @@ public class savegogol : MonoBehaviour
 			PlayerPrefs.SetInt("gogoll", 4);
 		}
 		
-		// Because each GetInt default equals its tested value, an unsaved key satisfies every
-		// block and theNPC5 stays shown. A value outside 0 to 5 leaves the objects as they were.
+		// Each GetInt defaults to 0, so an unsaved key shows theNPC. A value outside 0 to 5
+		// leaves the objects as they were.
 		if(PlayerPrefs.GetInt("gogoll", 0) == 0){
 			this.theNPC.SetActive(true);
 			this.theNPC1.SetActive(false);
@@ -61,7 +61,7 @@ public class savegogol : MonoBehaviour
 			this.theNPC6.SetActive(false);
 		}
 		
-		if(PlayerPrefs.GetInt("gogoll", 1) == 1){
+		if(PlayerPrefs.GetInt("gogoll", 0) == 1){
 			this.theNPC1.SetActive(true);
 			this.theNPC.SetActive(false);
 			this.theNPC2.SetActive(false);
@@ -71,7 +71,7 @@ public class savegogol : MonoBehaviour
 			this.theNPC6.SetActive(false);
 		}
 		
-		if(PlayerPrefs.GetInt("gogoll", 2) == 2){
+		if(PlayerPrefs.GetInt("gogoll", 0) == 2){
 			this.theNPC2.SetActive(true);
 			this.theNPC.SetActive(false);
 			this.theNPC1.SetActive(false);
@@ -81,7 +81,7 @@ public class savegogol : MonoBehaviour
 			this.theNPC6.SetActive(false);
 		}
 		
-		if(PlayerPrefs.GetInt("gogoll", 3) == 3){
+		if(PlayerPrefs.GetInt("gogoll", 0) == 3){
 			this.theNPC3.SetActive(true);  
 			this.theNPC.SetActive(false);  
 			this.theNPC2.SetActive(false);               
@@ -91,7 +91,7 @@ public class savegogol : MonoBehaviour
 			this.theNPC6.SetActive(false);
 		}
 		
-		if(PlayerPrefs.GetInt("gogoll", 4) == 4){
+		if(PlayerPrefs.GetInt("gogoll", 0) == 4){
 			this.theNPC4.SetActive(true);  
 			this.theNPC.SetActive(false);  
 			this.theNPC1.SetActive(false);               
@@ -101,7 +101,7 @@ public class savegogol : MonoBehaviour
 			this.theNPC6.SetActive(false);
 		}
 		
-		if(PlayerPrefs.GetInt("gogoll", 5) == 5){
+		if(PlayerPrefs.GetInt("gogoll", 0) == 5){
 			this.theNPC5.SetActive(true);  
 			this.theNPC.SetActive(false);  
 			this.theNPC1.SetActive(false);               

@@ -51,8 +51,8 @@ public class saveham : MonoBehaviour
 		
 	}
 	/// <summary>
-	/// Runs once. Each default equals its tested value, so an unsaved "hamms" passes every block
-	/// and leaves theNPC5 shown. The same key drives lodhom, which refreshes every frame instead.
+	/// Runs once. Each GetInt defaults to 0, so an unsaved "hamms" shows theNPC. The same
+	/// key drives lodhom, which refreshes every frame instead.
 	/// </summary>
 	void Start(){
 		if(PlayerPrefs.GetInt("hamms", 0) == 0){
@@ -65,7 +65,7 @@ public class saveham : MonoBehaviour
 			this.theNPC6.SetActive(false);
 		}
 		
-		if(PlayerPrefs.GetInt("hamms", 1) == 1){
+		if(PlayerPrefs.GetInt("hamms", 0) == 1){
 			this.theNPC1.SetActive(true);
 			this.theNPC.SetActive(false);
 			this.theNPC2.SetActive(false);
@@ -75,7 +75,7 @@ public class saveham : MonoBehaviour
 			this.theNPC6.SetActive(false);
 		}
 		
-		if(PlayerPrefs.GetInt("hamms", 2) == 2){
+		if(PlayerPrefs.GetInt("hamms", 0) == 2){
 			this.theNPC2.SetActive(true);
 			this.theNPC.SetActive(false);
 			this.theNPC1.SetActive(false);
@@ -85,7 +85,7 @@ public class saveham : MonoBehaviour
 			this.theNPC6.SetActive(false);
 		}
 		
-		if(PlayerPrefs.GetInt("hamms", 3) == 3){
+		if(PlayerPrefs.GetInt("hamms", 0) == 3){
 			this.theNPC3.SetActive(true);  
 			this.theNPC.SetActive(false);  
 			this.theNPC2.SetActive(false);               
@@ -95,7 +95,7 @@ public class saveham : MonoBehaviour
 			this.theNPC6.SetActive(false);
 		}
 		
-		if(PlayerPrefs.GetInt("hamms", 4) == 4){
+		if(PlayerPrefs.GetInt("hamms", 0) == 4){
 			this.theNPC4.SetActive(true);  
 			this.theNPC.SetActive(false);  
 			this.theNPC1.SetActive(false);               
@@ -105,7 +105,7 @@ public class saveham : MonoBehaviour
 			this.theNPC6.SetActive(false);
 		}
 		
-		if(PlayerPrefs.GetInt("hamms", 5) == 5){
+		if(PlayerPrefs.GetInt("hamms", 0) == 5){
 			this.theNPC5.SetActive(true);  
 			this.theNPC.SetActive(false);  
 			this.theNPC1.SetActive(false);               

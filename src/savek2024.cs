@@ -39,8 +39,8 @@ public class savek2024 : MonoBehaviour
 
 
 
-        // This check and the next run in sequence, not as else-if. A missing key therefore reads 0
-        // here and 1 in the next check, and the second block wins.
+        // This check and the next run in sequence, not as else-if. A missing key reads 0 in
+        // both, so theNPC is shown.
         if (PlayerPrefs.GetInt("k2024che", 0) == 0)
         {
 
@@ -54,8 +54,8 @@ public class savek2024 : MonoBehaviour
 
         }
 
-        // The default of 1 means a missing key also shows theNPC1.
-        if (PlayerPrefs.GetInt("k2024che", 1) == 1)
+        // A missing key reads 0 here, so it does not show theNPC1.
+        if (PlayerPrefs.GetInt("k2024che", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);

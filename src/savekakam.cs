@@ -43,8 +43,8 @@ public class savekakam : MonoBehaviour
 
 
 
-        // Each read uses its own index as the fallback, so with the key absent both blocks run and
-        // theNPC1 is left active.
+        // Each read falls back to 0, so with the key absent only the first block runs and
+        // theNPC is left active.
         if (PlayerPrefs.GetInt("kakamoh", 0) == 0)
         {
             theNPC.SetActive(true);
@@ -55,7 +55,7 @@ public class savekakam : MonoBehaviour
             theNPC5.SetActive(false);
             theNPC6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("kakamoh", 1) == 1)
+        if (PlayerPrefs.GetInt("kakamoh", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);

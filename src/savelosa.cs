@@ -69,7 +69,7 @@ public class savelosa : MonoBehaviour
         }
 
 
-        if (PlayerPrefs.GetInt("sarmalo", 1) == 1)
+        if (PlayerPrefs.GetInt("sarmalo", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);
@@ -80,7 +80,7 @@ public class savelosa : MonoBehaviour
             theNPC6.SetActive(false);
         }
 
-        if (PlayerPrefs.GetInt("sarmalo", 2) == 2)
+        if (PlayerPrefs.GetInt("sarmalo", 0) == 2)
         {
             theNPC1.SetActive(false);
             theNPC.SetActive(false);
@@ -91,7 +91,7 @@ public class savelosa : MonoBehaviour
             theNPC6.SetActive(false);
         }
 
-        if (PlayerPrefs.GetInt("sarmalo", 3) == 3)
+        if (PlayerPrefs.GetInt("sarmalo", 0) == 3)
         {
             theNPC1.SetActive(false);
             theNPC.SetActive(false);
@@ -102,7 +102,7 @@ public class savelosa : MonoBehaviour
             theNPC6.SetActive(false);
         }
 
-        if (PlayerPrefs.GetInt("sarmalo", 4) == 4)
+        if (PlayerPrefs.GetInt("sarmalo", 0) == 4)
         {
             theNPC1.SetActive(false);
             theNPC.SetActive(false);
@@ -110,6 +110,17 @@ public class savelosa : MonoBehaviour
             theNPC3.SetActive(false);
             theNPC4.SetActive(true);
             theNPC5.SetActive(false);
+            theNPC6.SetActive(false);
+        }
+
+        if (PlayerPrefs.GetInt("sarmalo", 0) == 5)
+        {
+            theNPC1.SetActive(false);
+            theNPC.SetActive(false);
+            theNPC2.SetActive(false);
+            theNPC3.SetActive(false);
+            theNPC4.SetActive(false);
+            theNPC5.SetActive(true);
             theNPC6.SetActive(false);
         }
     }

@@ -41,8 +41,8 @@ public class savemadrak2 : MonoBehaviour
 		}
 		
 
-		// An unsaved key passes all three tests, since each default equals its tested value, so
-		// theNPC2 ends up shown. Values above 2 leave the objects unchanged.
+		// Each GetInt defaults to 0, so an unsaved key shows theNPC. Values above 2 leave the
+		// objects unchanged.
 		if(PlayerPrefs.GetInt("madrak2", 0) == 0){
 			this.theNPC.SetActive(true);
 			this.theNPC1.SetActive(false);
@@ -53,7 +53,7 @@ public class savemadrak2 : MonoBehaviour
 			this.theNPC6.SetActive(false);
 		}
 		
-		if(PlayerPrefs.GetInt("madrak2", 1) == 1){
+		if(PlayerPrefs.GetInt("madrak2", 0) == 1){
 			this.theNPC1.SetActive(true);
 			this.theNPC.SetActive(false);
 			this.theNPC2.SetActive(false);
@@ -63,7 +63,7 @@ public class savemadrak2 : MonoBehaviour
 			this.theNPC6.SetActive(false);
 		}
 		
-		if(PlayerPrefs.GetInt("madrak2", 2) == 2){
+		if(PlayerPrefs.GetInt("madrak2", 0) == 2){
 			this.theNPC1.SetActive(false);
 			this.theNPC.SetActive(false);
 			this.theNPC2.SetActive(true);

@@ -49,9 +49,8 @@ public class savemar : MonoBehaviour
 			PlayerPrefs.SetInt("marr", 4);
 		}
 		
-		// Each default equals its tested value, so an unsaved "marr" runs every block, and the
-		// last one leaves the first six objects shown. A value above 5 leaves the objects as they
-		// were.
+		// Each GetInt defaults to 0, so an unsaved "marr" shows theNPC alone. A value above
+		// 5 leaves the objects as they were.
 		if(PlayerPrefs.GetInt("marr", 0) == 0){
 			this.theNPC.SetActive(true);
 			this.theNPC1.SetActive(false);
@@ -62,7 +61,7 @@ public class savemar : MonoBehaviour
 			this.theNPC6.SetActive(false);
 		}
 		
-		if(PlayerPrefs.GetInt("marr", 1) == 1){
+		if(PlayerPrefs.GetInt("marr", 0) == 1){
 			this.theNPC.SetActive(true);
 			this.theNPC1.SetActive(true);
 			this.theNPC2.SetActive(false);
@@ -72,7 +71,7 @@ public class savemar : MonoBehaviour
 			this.theNPC6.SetActive(false);
 		}
 		
-		if(PlayerPrefs.GetInt("marr", 2) == 2){
+		if(PlayerPrefs.GetInt("marr", 0) == 2){
 			this.theNPC.SetActive(true);
 			this.theNPC1.SetActive(true);
 			this.theNPC2.SetActive(true);
@@ -82,7 +81,7 @@ public class savemar : MonoBehaviour
 			this.theNPC6.SetActive(false);
 		}
 		
-		if(PlayerPrefs.GetInt("marr", 3) == 3){
+		if(PlayerPrefs.GetInt("marr", 0) == 3){
 			this.theNPC.SetActive(true);
 			this.theNPC1.SetActive(true);
 			this.theNPC2.SetActive(true);  
@@ -92,7 +91,7 @@ public class savemar : MonoBehaviour
 			this.theNPC6.SetActive(false);
 		}
 		
-		if(PlayerPrefs.GetInt("marr", 4) == 4){
+		if(PlayerPrefs.GetInt("marr", 0) == 4){
 			this.theNPC.SetActive(true);
 			this.theNPC1.SetActive(true);
 			this.theNPC2.SetActive(true); 
@@ -102,7 +101,7 @@ public class savemar : MonoBehaviour
 			this.theNPC6.SetActive(false);
 		}
 		
-		if(PlayerPrefs.GetInt("marr", 5) == 5){
+		if(PlayerPrefs.GetInt("marr", 0) == 5){
 			this.theNPC.SetActive(true);
 			this.theNPC1.SetActive(true);
 			this.theNPC2.SetActive(true); 

@@ -66,7 +66,7 @@ public class savemobl : MonoBehaviour
             Npc5.SetActive(false);
             Npc6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("mobl", 1) == 1)
+        if (PlayerPrefs.GetInt("mobl", 0) == 1)
         {
             Npc1.SetActive(true);
             Npc0.SetActive(false);
@@ -76,7 +76,7 @@ public class savemobl : MonoBehaviour
             Npc5.SetActive(false);
             Npc6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("mobl", 2) == 2)
+        if (PlayerPrefs.GetInt("mobl", 0) == 2)
         {
             Npc2.SetActive(true);
             Npc0.SetActive(false);
@@ -86,7 +86,7 @@ public class savemobl : MonoBehaviour
             Npc5.SetActive(false);
             Npc6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("mobl", 3) == 3)
+        if (PlayerPrefs.GetInt("mobl", 0) == 3)
         {
             Npc3.SetActive(true);
             Npc0.SetActive(false);
@@ -96,7 +96,7 @@ public class savemobl : MonoBehaviour
             Npc5.SetActive(false);
             Npc6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("mobl", 4) == 4)
+        if (PlayerPrefs.GetInt("mobl", 0) == 4)
         {
             Npc4.SetActive(true);
             Npc0.SetActive(false);
@@ -108,7 +108,7 @@ public class savemobl : MonoBehaviour
         }
         // Stage 5 has no setter in this class, so it can only come from a value already saved
         // under the same key.
-        if (PlayerPrefs.GetInt("mobl", 5) == 5)
+        if (PlayerPrefs.GetInt("mobl", 0) == 5)
         {
             Npc5.SetActive(true);
             Npc0.SetActive(false);

@@ -37,8 +37,8 @@ public class saveoffer2 : MonoBehaviour
 
 
 
-        // These checks are not else-if. With the key missing, both match, and the second block
-        // leaves theNPC1 shown.
+        // These checks are not else-if, but each reads a missing key as 0, so theNPC is
+        // shown.
         if (PlayerPrefs.GetInt("offer2", 0) == 0)
         {
 
@@ -52,8 +52,8 @@ public class saveoffer2 : MonoBehaviour
 
         }
 
-        // The default of 1 makes a missing key count as state 1.
-        if (PlayerPrefs.GetInt("offer2", 1) == 1)
+        // A missing key reads 0 here, so it does not count as state 1.
+        if (PlayerPrefs.GetInt("offer2", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);

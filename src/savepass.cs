@@ -42,8 +42,8 @@ public class savepass : MonoBehaviour
 
 
 
-        // The three checks run one after another without else. Each uses its own value as the
-        // default, so a missing key matches all three.
+        // The three checks run one after another without else. Each reads a missing key as 0,
+        // so theNPC is shown.
         if (PlayerPrefs.GetInt("passg", 0) == 0)
         {
 
@@ -59,7 +59,7 @@ public class savepass : MonoBehaviour
 
         // A stored value outside 0..2 matches none of the checks and leaves the objects as they
         // were.
-        if (PlayerPrefs.GetInt("passg", 1) == 1)
+        if (PlayerPrefs.GetInt("passg", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);
@@ -70,8 +70,8 @@ public class savepass : MonoBehaviour
             theNPC6.SetActive(false);
         }
 
-        // Runs last, so with the key missing theNPC2 ends up the visible one.
-        if (PlayerPrefs.GetInt("passg", 2) == 2)
+        // Runs last, so it decides the result when several blocks match.
+        if (PlayerPrefs.GetInt("passg", 0) == 2)
         {
             theNPC1.SetActive(false);
             theNPC.SetActive(false);

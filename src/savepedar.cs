@@ -54,7 +54,7 @@ public class savepedar : MonoBehaviour
             Npc5.SetActive(false);
             Npc6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("pedarh", 1) == 1)
+        if (PlayerPrefs.GetInt("pedarh", 0) == 1)
         {
             Npc1.SetActive(true);
             Npc0.SetActive(false);
@@ -64,7 +64,7 @@ public class savepedar : MonoBehaviour
             Npc5.SetActive(false);
             Npc6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("pedarh", 2) == 2)
+        if (PlayerPrefs.GetInt("pedarh", 0) == 2)
         {
             Npc1.SetActive(false);
             Npc0.SetActive(false);

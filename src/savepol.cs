@@ -65,7 +65,7 @@ public class savepol : MonoBehaviour
             Npc5.SetActive(false);
             Npc6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("polo", 1) == 1)
+        if (PlayerPrefs.GetInt("polo", 0) == 1)
         {
             Npc1.SetActive(true);
             Npc0.SetActive(false);
@@ -75,7 +75,7 @@ public class savepol : MonoBehaviour
             Npc5.SetActive(false);
             Npc6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("polo", 2) == 2)
+        if (PlayerPrefs.GetInt("polo", 0) == 2)
         {
             Npc2.SetActive(true);
             Npc0.SetActive(false);
@@ -85,7 +85,7 @@ public class savepol : MonoBehaviour
             Npc5.SetActive(false);
             Npc6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("polo", 3) == 3)
+        if (PlayerPrefs.GetInt("polo", 0) == 3)
         {
             Npc3.SetActive(true);
             Npc0.SetActive(false);
@@ -95,7 +95,7 @@ public class savepol : MonoBehaviour
             Npc5.SetActive(false);
             Npc6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("polo", 4) == 4)
+        if (PlayerPrefs.GetInt("polo", 0) == 4)
         {
             Npc4.SetActive(true);
             Npc0.SetActive(false);
@@ -107,7 +107,7 @@ public class savepol : MonoBehaviour
         }
         // No flag here writes 5, so this stage is reached only through a value saved elsewhere
         // under "polo".
-        if (PlayerPrefs.GetInt("polo", 5) == 5)
+        if (PlayerPrefs.GetInt("polo", 0) == 5)
         {
             Npc5.SetActive(true);
             Npc0.SetActive(false);

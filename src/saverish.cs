@@ -55,7 +55,7 @@ public class saverish : MonoBehaviour
             theNPC6.SetActive(false);
 
         }
-        if (PlayerPrefs.GetInt("riiiiish", 1) == 1)
+        if (PlayerPrefs.GetInt("riiiiish", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);
@@ -66,7 +66,7 @@ public class saverish : MonoBehaviour
             theNPC6.SetActive(false);
 
         }
-        if (PlayerPrefs.GetInt("riiiiish", 2) == 2)
+        if (PlayerPrefs.GetInt("riiiiish", 0) == 2)
         {
             theNPC1.SetActive(false);
             theNPC.SetActive(false);

@@ -38,7 +38,7 @@ public class savesarb : MonoBehaviour
 		}
 		
 		
-		// Each default matches its test, so an unsaved key runs both blocks and leaves theNPC1
+		// Each default is 0, so an unsaved key runs only the first block and leaves theNPC
 		// shown. Values other than 0 or 1 change nothing.
 		if(PlayerPrefs.GetInt("sarrb", 0) == 0){
 			this.theNPC.SetActive(true);
@@ -50,7 +50,7 @@ public class savesarb : MonoBehaviour
 			this.theNPC6.SetActive(false);
 		}
 		
-		if(PlayerPrefs.GetInt("sarrb", 1) == 1){
+		if(PlayerPrefs.GetInt("sarrb", 0) == 1){
 			this.theNPC1.SetActive(true);
 			this.theNPC.SetActive(false);
 			this.theNPC2.SetActive(false);

@@ -54,7 +54,7 @@ public class savesarbaz : MonoBehaviour
 
         // This check runs after the stage 0 check and sets all objects, so it decides the result
         // when both match.
-        if (PlayerPrefs.GetInt("sarbazsave", 1) == 1)
+        if (PlayerPrefs.GetInt("sarbazsave", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);

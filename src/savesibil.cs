@@ -41,8 +41,8 @@ public class savesibil : MonoBehaviour
 
 
 
-        // These checks are not else-if. A missing key matches all three checks, and the last one,
-        // theNPC2, wins.
+        // These checks are not else-if, but each reads a missing key as 0, so theNPC is
+        // shown.
         if (PlayerPrefs.GetInt("sibi", 0) == 0)
         {
 
@@ -57,7 +57,7 @@ public class savesibil : MonoBehaviour
         }
 
         // Values outside 0..2 change no object.
-        if (PlayerPrefs.GetInt("sibi", 1) == 1)
+        if (PlayerPrefs.GetInt("sibi", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);
@@ -68,8 +68,8 @@ public class savesibil : MonoBehaviour
             theNPC6.SetActive(false);
         }
 
-        // This block runs last, so it decides the result when the key is missing.
-        if (PlayerPrefs.GetInt("sibi", 2) == 2)
+        // This block runs last, so it decides the result when several blocks match.
+        if (PlayerPrefs.GetInt("sibi", 0) == 2)
         {
             theNPC1.SetActive(false);
             theNPC.SetActive(false);

@@ -54,7 +54,7 @@ public class savestoryone : MonoBehaviour
 
         // Runs after the stage 0 check and sets every object, so it decides the result when both
         // match.
-        if (PlayerPrefs.GetInt("storyone", 1) == 1)
+        if (PlayerPrefs.GetInt("storyone", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);

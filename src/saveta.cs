@@ -64,7 +64,7 @@ public class saveta : MonoBehaviour
             Npc5.SetActive(false);
             Npc6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("tala", 1) == 1)
+        if (PlayerPrefs.GetInt("tala", 0) == 1)
         {
             Npc1.SetActive(true);
             Npc0.SetActive(false);
@@ -74,7 +74,7 @@ public class saveta : MonoBehaviour
             Npc5.SetActive(false);
             Npc6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("tala", 2) == 2)
+        if (PlayerPrefs.GetInt("tala", 0) == 2)
         {
             Npc1.SetActive(false);
             Npc0.SetActive(false);
@@ -84,7 +84,7 @@ public class saveta : MonoBehaviour
             Npc5.SetActive(false);
             Npc6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("tala", 3) == 3)
+        if (PlayerPrefs.GetInt("tala", 0) == 3)
         {
             Npc1.SetActive(false);
             Npc0.SetActive(false);
@@ -94,7 +94,7 @@ public class saveta : MonoBehaviour
             Npc5.SetActive(false);
             Npc6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("tala", 4) == 4)
+        if (PlayerPrefs.GetInt("tala", 0) == 4)
         {
             Npc1.SetActive(false);
             Npc0.SetActive(false);

@@ -41,8 +41,8 @@ public class savetars : MonoBehaviour
 
 
 
-        // These checks are not chained with else. A missing key matches all three, and theNPC2
-        // ends up shown.
+        // These checks are not chained with else, but each reads a missing key as 0, so
+        // theNPC is shown.
         if (PlayerPrefs.GetInt("tarssa", 0) == 0)
         {
 
@@ -57,7 +57,7 @@ public class savetars : MonoBehaviour
         }
 
         // Values outside 0..2 leave every object as it was.
-        if (PlayerPrefs.GetInt("tarssa", 1) == 1)
+        if (PlayerPrefs.GetInt("tarssa", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);
@@ -68,8 +68,8 @@ public class savetars : MonoBehaviour
             theNPC6.SetActive(false);
         }
 
-        // Runs last and so decides the result when the key is missing.
-        if (PlayerPrefs.GetInt("tarssa", 2) == 2)
+        // Runs last and so decides the result when several blocks match.
+        if (PlayerPrefs.GetInt("tarssa", 0) == 2)
         {
             theNPC1.SetActive(false);
             theNPC.SetActive(false);

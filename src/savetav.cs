@@ -57,7 +57,7 @@ public class savetav : MonoBehaviour
         }
 
 
-        if (PlayerPrefs.GetInt("tava", 1) == 1)
+        if (PlayerPrefs.GetInt("tava", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);
@@ -70,7 +70,7 @@ public class savetav : MonoBehaviour
 
         // Checks run in stage order and each sets all objects, so when several match in a frame,
         // this last one decides what is shown.
-        if (PlayerPrefs.GetInt("tava", 2) == 2)
+        if (PlayerPrefs.GetInt("tava", 0) == 2)
         {
             theNPC2.SetActive(true);
             theNPC.SetActive(false);

@@ -71,7 +71,7 @@ public class savetoh : MonoBehaviour
             Npc5.SetActive(false);
             Npc6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("tohom", 1) == 1)
+        if (PlayerPrefs.GetInt("tohom", 0) == 1)
         {
             Npc1.SetActive(true);
             Npc0.SetActive(false);
@@ -81,7 +81,7 @@ public class savetoh : MonoBehaviour
             Npc5.SetActive(false);
             Npc6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("tohom", 2) == 2)
+        if (PlayerPrefs.GetInt("tohom", 0) == 2)
         {
             Npc1.SetActive(false);
             Npc0.SetActive(false);
@@ -91,7 +91,7 @@ public class savetoh : MonoBehaviour
             Npc5.SetActive(false);
             Npc6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("tohom", 3) == 3)
+        if (PlayerPrefs.GetInt("tohom", 0) == 3)
         {
             Npc1.SetActive(false);
             Npc0.SetActive(false);
@@ -101,7 +101,7 @@ public class savetoh : MonoBehaviour
             Npc5.SetActive(false);
             Npc6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("tohom", 4) == 4)
+        if (PlayerPrefs.GetInt("tohom", 0) == 4)
         {
             Npc1.SetActive(false);
             Npc0.SetActive(false);
@@ -113,7 +113,7 @@ public class savetoh : MonoBehaviour
         }
         // Stage 5 is set by level6. That is the only extra flag this class uses compared with the
         // other props.
-        if (PlayerPrefs.GetInt("tohom", 5) == 5)
+        if (PlayerPrefs.GetInt("tohom", 0) == 5)
         {
             Npc1.SetActive(false);
             Npc0.SetActive(false);

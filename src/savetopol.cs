@@ -36,7 +36,7 @@ public class savetopol : MonoBehaviour
 
 
 
-        // These checks are not else-if. A missing key matches both, and the second leaves theNPC1
+        // These checks are not else-if, but each reads a missing key as 0, so theNPC is
         // shown.
         if (PlayerPrefs.GetInt("toppp", 0) == 0)
         {
@@ -52,7 +52,7 @@ public class savetopol : MonoBehaviour
         }
 
         // Any value other than 0 or 1 changes nothing.
-        if (PlayerPrefs.GetInt("toppp", 1) == 1)
+        if (PlayerPrefs.GetInt("toppp", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);

@@ -66,12 +66,12 @@ public class savetrugogol : MonoBehaviour
         // Stage 1 changes no active states. It only plays the "bye" state on Npc0's Animator, so
         // Npc0 must carry an Animator with that state. Play is called again every frame while the
         // stage stays 1.
-        if (PlayerPrefs.GetInt("gogollil", 1) == 1)
+        if (PlayerPrefs.GetInt("gogollil", 0) == 1)
         {
             Npc0.GetComponent<Animator>().Play("bye");
         }
         // From stage 2 on, each block shows one variant and hides the others, including Npc0.
-        if (PlayerPrefs.GetInt("gogollil", 2) == 2)
+        if (PlayerPrefs.GetInt("gogollil", 0) == 2)
         {
             Npc2.SetActive(true);
             Npc0.SetActive(false);
@@ -81,7 +81,7 @@ public class savetrugogol : MonoBehaviour
             Npc5.SetActive(false);
             Npc6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("gogollil", 3) == 3)
+        if (PlayerPrefs.GetInt("gogollil", 0) == 3)
         {
             Npc3.SetActive(true);
             Npc0.SetActive(false);
@@ -91,7 +91,7 @@ public class savetrugogol : MonoBehaviour
             Npc5.SetActive(false);
             Npc6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("gogollil", 4) == 4)
+        if (PlayerPrefs.GetInt("gogollil", 0) == 4)
         {
             Npc4.SetActive(true);
             Npc0.SetActive(false);
@@ -101,7 +101,7 @@ public class savetrugogol : MonoBehaviour
             Npc5.SetActive(false);
             Npc6.SetActive(false);
         }
-        if (PlayerPrefs.GetInt("gogollil", 5) == 5)
+        if (PlayerPrefs.GetInt("gogollil", 0) == 5)
         {
             Npc5.SetActive(true);
             Npc0.SetActive(false);

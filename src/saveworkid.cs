@@ -55,7 +55,7 @@ public class saveworkid : MonoBehaviour
 
         // Runs after the stage 0 check and sets every object, so it decides the result when both
         // match.
-        if (PlayerPrefs.GetInt("sawor", 1) == 1)
+        if (PlayerPrefs.GetInt("sawor", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);

@@ -40,7 +40,7 @@ public class savexc : MonoBehaviour
 
 
 
-        // These are not else-if. With the key missing all three match, and theNPC2 ends up shown.
+        // These are not else-if, but each reads a missing key as 0, so theNPC is shown.
         if (PlayerPrefs.GetInt("xcx", 0) == 0)
         {
 
@@ -55,7 +55,7 @@ public class savexc : MonoBehaviour
         }
 
         // A value outside 0..2 leaves the objects unchanged.
-        if (PlayerPrefs.GetInt("xcx", 1) == 1)
+        if (PlayerPrefs.GetInt("xcx", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);
@@ -66,8 +66,8 @@ public class savexc : MonoBehaviour
             theNPC6.SetActive(false);
         }
 
-        // Runs last and so decides the result when the key is missing.
-        if (PlayerPrefs.GetInt("xcx", 2) == 2)
+        // Runs last and so decides the result when several blocks match.
+        if (PlayerPrefs.GetInt("xcx", 0) == 2)
         {
             theNPC1.SetActive(false);
             theNPC.SetActive(false);

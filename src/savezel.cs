@@ -40,7 +40,7 @@ public class savezel : MonoBehaviour
 
 
 
-        // These are not else-if. A missing key matches all three, and theNPC2 ends up shown.
+        // These are not else-if, but each reads a missing key as 0, so theNPC is shown.
         if (PlayerPrefs.GetInt("zelz", 0) == 0)
         {
 
@@ -55,7 +55,7 @@ public class savezel : MonoBehaviour
         }
 
         // Values outside 0..2 leave the objects unchanged.
-        if (PlayerPrefs.GetInt("zelz", 1) == 1)
+        if (PlayerPrefs.GetInt("zelz", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);
@@ -66,8 +66,8 @@ public class savezel : MonoBehaviour
             theNPC6.SetActive(false);
         }
 
-        // This block runs last, so it decides the result when the key is missing.
-        if (PlayerPrefs.GetInt("zelz", 2) == 2)
+        // This block runs last, so it decides the result when several blocks match.
+        if (PlayerPrefs.GetInt("zelz", 0) == 2)
         {
             theNPC1.SetActive(false);
             theNPC.SetActive(false);

@@ -50,7 +50,7 @@ public class tablosaver : MonoBehaviour
         }
 
 
-        if (PlayerPrefs.GetInt("tablos", 1) == 1)
+        if (PlayerPrefs.GetInt("tablos", 0) == 1)
         {
             theNPC1.SetActive(true);
             theNPC.SetActive(false);
@@ -61,7 +61,7 @@ public class tablosaver : MonoBehaviour
             theNPC6.SetActive(false);
         }
 
-        if (PlayerPrefs.GetInt("tablos", 2) == 2)
+        if (PlayerPrefs.GetInt("tablos", 0) == 2)
         {
             theNPC2.SetActive(true);
             theNPC.SetActive(false);

@@ -53,6 +53,11 @@ public class SceneTests : World
         Host.Reset();
         var menu = Make<TMenu>();
         for (int i = 1; i <= 10; i++) name(menu, i, "L" + i);
+        continueGame(menu);
+        Host.Frame();
+        Assert.Equal("L1", Active);
+        menu = Make<TMenu>();
+        for (int i = 1; i <= 10; i++) name(menu, i, "L" + i);
         var saver = Make<TSaver>();
         typeof(TSaver).GetField("level6").SetValue(saver, true);
         Host.Frame();

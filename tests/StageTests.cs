@@ -20,6 +20,8 @@ public class StageTests : World
     static void AssertStages(GameObject[] stages, string pattern, System.Action<int> tick)
     {
         var tokens = pattern.Split(' ');
+        Host.RunFor(0.04f);
+        Assert.True(tokens[0].Trim('-') == Shown(stages), $"no key: expected {tokens[0]}, shown {Shown(stages)}");
         for (int n = 1; n <= tokens.Length; n++)
         {
             tick(n);
@@ -88,7 +90,7 @@ public class StageTests : World
     [InlineData("saveapart3", "0 1")]
     [InlineData("savebackp", "0 1 2 3 4")]
     [InlineData("savebarghqabz", "0 1")]
-    [InlineData("savebatman", "- 1")]
+    [InlineData("savebatman", "0 1")]
     [InlineData("savebitc", "0 1")]
     [InlineData("savebtsd", "0 1")]
     [InlineData("savecl1", "0 1")]
@@ -101,7 +103,7 @@ public class StageTests : World
     [InlineData("savecom4", "0 1 2")]
     [InlineData("savecom5", "0 1 2")]
     [InlineData("savecom6", "0 1 2")]
-    [InlineData("savedeadpool", "- 1")]
+    [InlineData("savedeadpool", "0 1")]
     [InlineData("saveeste", "0 1")]
     [InlineData("saveevent", "0 1 2")]
     [InlineData("saveeynaki", "0 1")]
@@ -110,7 +112,7 @@ public class StageTests : World
     [InlineData("savejeldb", "0 1")]
     [InlineData("savek2024", "0 1")]
     [InlineData("savekakam", "0 1")]
-    [InlineData("savelosa", "0 1 2 3 4")]
+    [InlineData("savelosa", "0 1 2 3 4 5")]
     [InlineData("savemadrak1", "0 1 2")]
     [InlineData("savemadrak2", "0 1 2")]
     [InlineData("savemar", "0 01 012 0123 01234")]
@@ -161,6 +163,9 @@ public class StageTests : World
     public void StartSwitchShowsTheStageSavedBeforeIt(string name, string pattern)
     {
         var tokens = pattern.Split(' ');
+        var fresh = Stages(new GameObject(name).Add(Reflect.Script(name)));
+        Host.Frame();
+        Assert.Equal(tokens[0], Shown(fresh));
         for (int n = 1; n <= tokens.Length; n++)
         {
             var saver = new GameObject(name).Add(Reflect.Script(name));
