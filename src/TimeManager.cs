@@ -15,15 +15,15 @@ public class TimeManager : MonoBehaviour
     {
         if (PlayerPrefs.HasKey("lastLoginn"))
         {
-            // The time is stored with ToString and read back with Parse, both using the current
-            // culture. A change of culture between runs can make Parse throw.
-            lastLogin = DateTime.Parse(PlayerPrefs.GetString("lastLoginn"));
+            // The time is written and parsed in the invariant culture, so a change of device
+            // culture between runs still reads it.
+            lastLogin = DateTime.Parse(PlayerPrefs.GetString("lastLoginn"), System.Globalization.CultureInfo.InvariantCulture);
         }
         else
         {
             // A first run stores now, so the wait starts straight away.
             lastLogin = DateTime.Now;
-            PlayerPrefs.SetString("lastLoginn", lastLogin.ToString());
+            PlayerPrefs.SetString("lastLoginn", lastLogin.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
 
         TimeSpan timeSinceLastLogin = DateTime.Now - lastLogin;
@@ -42,7 +42,7 @@ public class TimeManager : MonoBehaviour
             // Only a successful entry resets the stored time, so each wait is counted from the
             // last entry.
             lastLogin = DateTime.Now;
-            PlayerPrefs.SetString("lastLoginn", lastLogin.ToString());
+            PlayerPrefs.SetString("lastLoginn", lastLogin.ToString(System.Globalization.CultureInfo.InvariantCulture));
             Debug.Log("You can enter the scene now.");
             truee.SetActive(true);
             falsse.SetActive(false);
@@ -50,10 +50,11 @@ public class TimeManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Activates this script's own object, not truee or falsse.
+    /// Shows truee and hides falsse once the wait is over.
     /// </summary>
     private void ReactivateObject()
     {
-        gameObject.SetActive(true);
+        truee.SetActive(true);
+        falsse.SetActive(false);
     }
 }

@@ -25,7 +25,7 @@ public class dastmozd : MonoBehaviour
         if (PlayerPrefs.HasKey(lastLoginTimeKey))
         {
             string lastLoginTimeString = PlayerPrefs.GetString(lastLoginTimeKey);
-            System.DateTime lastLoginTime = System.DateTime.Parse(lastLoginTimeString);
+            System.DateTime lastLoginTime = System.DateTime.Parse(lastLoginTimeString, System.Globalization.CultureInfo.InvariantCulture);
             System.TimeSpan timeSpan = System.DateTime.Now - lastLoginTime;
             // The cast truncates, so 24.9 hours counts as 24 and gives no cue. At least 25 whole
             // hours away are needed.
@@ -68,7 +68,7 @@ public class dastmozd : MonoBehaviour
 
     public void SaveLastLoginTime()
     {
-        string currentTimeString = System.DateTime.Now.ToString();
+        string currentTimeString = System.DateTime.Now.ToString(System.Globalization.CultureInfo.InvariantCulture);
         PlayerPrefs.SetString(lastLoginTimeKey, currentTimeString);
         PlayerPrefs.Save();
     }

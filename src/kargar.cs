@@ -25,9 +25,9 @@ public class kargar : MonoBehaviour
         if (PlayerPrefs.HasKey(lastLoginTimeKey))
         {
             string lastLoginTimeString = PlayerPrefs.GetString(lastLoginTimeKey);
-            // The time is saved with DateTime.ToString and read back with DateTime.Parse, both
-            // using the device's current culture; a changed culture can make Parse throw.
-            System.TimeSpan elapsedTime = System.DateTime.Now - System.DateTime.Parse(lastLoginTimeString);
+            // The time is written and parsed in the invariant culture, so a change of device
+            // culture between runs still reads it.
+            System.TimeSpan elapsedTime = System.DateTime.Now - System.DateTime.Parse(lastLoginTimeString, System.Globalization.CultureInfo.InvariantCulture);
             // Cast truncates, so 1h59m counts as 1 hour; a clock set backwards gives a negative
             // value and no reward.
             int hoursElapsed = (int)elapsedTime.TotalHours; // Calculate the number of hours elapsed since the last login
@@ -102,7 +102,7 @@ public class kargar : MonoBehaviour
 
     public void SaveLastLoginTime()
     {
-        string currentTime = System.DateTime.Now.ToString(); // Get the current time
+        string currentTime = System.DateTime.Now.ToString(System.Globalization.CultureInfo.InvariantCulture); // Get the current time
         PlayerPrefs.SetString(lastLoginTimeKey, currentTime); // Save the current time to PlayerPrefs
         PlayerPrefs.Save();
     }

@@ -25,9 +25,9 @@ public class qabztimer : MonoBehaviour
         if (PlayerPrefs.HasKey(lastLoginTimeKey))
         {
             string lastLoginTime = PlayerPrefs.GetString(lastLoginTimeKey);
-            // The time is written and parsed with the current culture's default format, so both
-            // must use the same culture.
-            System.DateTime lastLoginDateTime = System.DateTime.Parse(lastLoginTime);
+            // The time is written and parsed in the invariant culture, so a change of device
+            // culture between runs still reads it.
+            System.DateTime lastLoginDateTime = System.DateTime.Parse(lastLoginTime, System.Globalization.CultureInfo.InvariantCulture);
             System.TimeSpan timeSinceLastLogin = System.DateTime.Now - lastLoginDateTime;
 
 
@@ -87,7 +87,7 @@ public class qabztimer : MonoBehaviour
 
     public void SaveLastLoginTime()
     {
-        string currentTime = System.DateTime.Now.ToString();
+        string currentTime = System.DateTime.Now.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
 
 

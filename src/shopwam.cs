@@ -26,9 +26,9 @@ public class shopwam : MonoBehaviour
         if (PlayerPrefs.HasKey(lastLoginTimeKey))
         {
             string lastLoginTimeStr = PlayerPrefs.GetString(lastLoginTimeKey);
-            // Parses with the current culture, the same way SaveLastLoginTime wrote it. A string
-            // saved under another culture may fail to parse.
-            DateTime lastLoginTime = DateTime.Parse(lastLoginTimeStr);
+            // The time is written and parsed in the invariant culture, so a change of device
+            // culture between runs still reads it.
+            DateTime lastLoginTime = DateTime.Parse(lastLoginTimeStr, System.Globalization.CultureInfo.InvariantCulture);
 
             TimeSpan timeSinceLastLogin = DateTime.Now - lastLoginTime;
             // The cast truncates, so 2 h 59 min counts as 2.
@@ -88,7 +88,7 @@ public class shopwam : MonoBehaviour
 
     public void SaveLastLoginTime()
     {
-        string currentTime = DateTime.Now.ToString(); // دریافت زمان فعلی به صورت رشته
+        string currentTime = DateTime.Now.ToString(System.Globalization.CultureInfo.InvariantCulture); // دریافت زمان فعلی به صورت رشته
         PlayerPrefs.SetString(lastLoginTimeKey, currentTime); // ذخیره زمان فعلی در PlayerPrefs
         PlayerPrefs.Save(); // ذخیره تغییرات در PlayerPrefs
     }

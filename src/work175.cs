@@ -25,7 +25,7 @@ public class work175 : MonoBehaviour
         if (PlayerPrefs.HasKey(lastLoginTimeKey))
         {
             string lastLoginTimeStr = PlayerPrefs.GetString(lastLoginTimeKey);
-            DateTime lastLoginTime = DateTime.Parse(lastLoginTimeStr);
+            DateTime lastLoginTime = DateTime.Parse(lastLoginTimeStr, System.Globalization.CultureInfo.InvariantCulture);
 
             TimeSpan timeSinceLastLogin = DateTime.Now - lastLoginTime;
             int hoursSinceLastLogin = (int)timeSinceLastLogin.TotalHours;
@@ -82,7 +82,7 @@ public class work175 : MonoBehaviour
 
     public void SaveLastLoginTime()
     {
-        string currentTime = DateTime.Now.ToString(); // دریافت زمان فعلی به صورت رشته
+        string currentTime = DateTime.Now.ToString(System.Globalization.CultureInfo.InvariantCulture); // دریافت زمان فعلی به صورت رشته
         PlayerPrefs.SetString(lastLoginTimeKey, currentTime); // ذخیره زمان فعلی در PlayerPrefs
         PlayerPrefs.Save(); // ذخیره تغییرات در PlayerPrefs
     }

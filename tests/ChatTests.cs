@@ -113,19 +113,19 @@ public class TimerTests : World
     }
 
     [Fact]
-    public void UnderTwoHoursTheObjectComesBackAfterTheRestOfTheWait()
+    public void UnderTwoHoursTheEntryOpensAfterTheRestOfTheWait()
     {
-        var saved = DateTime.Now.AddSeconds(30 - 2 * 3600).ToString();
+        var saved = DateTime.Now.AddSeconds(30 - 2 * 3600).ToString(System.Globalization.CultureInfo.InvariantCulture);
         PlayerPrefs.SetString("lastLoginn", saved);
         var timer = Wire(Make<TimeManager>());
         Host.Frame();
         Assert.True(timer.falsse.activeSelf);
         Assert.False(timer.truee.activeSelf);
-        timer.gameObject.SetActive(false);
         Host.RunFor(28f);
-        Assert.False(timer.gameObject.activeSelf);
+        Assert.False(timer.truee.activeSelf);
         Host.RunFor(3f);
-        Assert.True(timer.gameObject.activeSelf);
+        Assert.True(timer.truee.activeSelf);
+        Assert.False(timer.falsse.activeSelf);
         Assert.Equal(saved, PlayerPrefs.GetString("lastLoginn"));
     }
 

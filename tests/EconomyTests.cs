@@ -152,6 +152,30 @@ public class WalletTests : World
         AssertSavedNow(key);
     }
 
+    [Theory]
+    [InlineData("kargar", "LastLoginTime")]
+    [InlineData("work175", "kiddworkk")]
+    [InlineData("qabztimer", "qabztimer")]
+    [InlineData("dastmozd", "dastmozd")]
+    public void TimeAwayReadsATimeSavedUnderAnotherCulture(string name, string key)
+    {
+        var culture = System.Globalization.CultureInfo.CurrentCulture;
+        try
+        {
+            PlayerPrefs.SetInt("CoinCount", 1000);
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("fa-IR");
+            Wallet(name);
+            Host.Frame();
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            var wallet = Wallet(name);
+            Host.Frame();
+            Assert.Equal(1000, PlayerPrefs.GetInt("CoinCount"));
+            Assert.Null(State((GameObject)Get(wallet, "npctrue")));
+            AssertSavedNow(key);
+        }
+        finally { System.Globalization.CultureInfo.CurrentCulture = culture; }
+    }
+
     [Fact]
     public void Work175ReportShowsTheLastEarning()
     {

@@ -70,11 +70,11 @@ public abstract class World : IDisposable
         target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(target);
 
     /// <summary>A saved time string the given hours back, written the way the scripts write it.</summary>
-    protected static string HoursAgo(double hours) => DateTime.Now.AddHours(-hours).AddMinutes(-1).ToString();
+    protected static string HoursAgo(double hours) => DateTime.Now.AddHours(-hours).AddMinutes(-1).ToString(System.Globalization.CultureInfo.InvariantCulture);
 
     /// <summary>Asserts that the time saved under the key, as the scripts write it, is within a minute of now.</summary>
     protected static void AssertSavedNow(string key) =>
-        Assert.InRange(DateTime.Now - DateTime.Parse(PlayerPrefs.GetString(key)), TimeSpan.Zero, TimeSpan.FromMinutes(1));
+        Assert.InRange(DateTime.Now - DateTime.Parse(PlayerPrefs.GetString(key), System.Globalization.CultureInfo.InvariantCulture), TimeSpan.Zero, TimeSpan.FromMinutes(1));
 }
 
 public static class Reflect
