@@ -20,7 +20,8 @@ public class lodpo : MonoBehaviour
         pos.x = PlayerPrefs.GetInt("Player_X_Cord3");
         pos.y = PlayerPrefs.GetInt("Player_Y_Cord");
 
-        // Keys that were never saved read as 0.
-        PlayerLocation.transform.position = pos;
+        // Keys that were never saved leave the placed start position.
+        if (PlayerPrefs.HasKey("Player_X_Cord3"))
+            PlayerLocation.transform.position = pos;
     }
 }

@@ -34,14 +34,14 @@ public class savepo2 : MonoBehaviour
     private void Start()
     {
 
-        // On a first run the keys are missing, GetInt returns 0, and the player is placed at the
-        // origin.
+        // On a first run the keys are missing, so the player keeps the placed start position.
         Vector3 LocationResource = Vector3.zero;
         LocationResource.z = PlayerPrefs.GetInt("Player_Z_Cord2bbbc2b");
         LocationResource.x = PlayerPrefs.GetInt("Player_X_Cord2bbbc2b");
         LocationResource.y = PlayerPrefs.GetInt("Player_Y_Cord2bbbc2b");
 
-        PlayerLocation.transform.position = LocationResource;
+        if (PlayerPrefs.HasKey("Player_X_Cord2bbbc2b"))
+            PlayerLocation.transform.position = LocationResource;
     }
 
 }

@@ -48,8 +48,7 @@ public class PositionTests : World
         player = At(7, 8, 9);
         Make<savepo2>().PlayerLocation = player.transform;
         Host.Frame();
-        Assert.Equal(Vector3.zero, player.transform.position);
-        player.transform.position = new Vector3(7, 8, 9);
+        Assert.Equal(new Vector3(7, 8, 9), player.transform.position);
         Host.RunFor(0.04f);
         Restart();
 
