@@ -52,6 +52,10 @@ public class MicroTouch
             (UnityEngine.Application.platform ==
             UnityEngine.RuntimePlatform.OSXPlayer) ||
             (UnityEngine.Application.platform ==
+            UnityEngine.RuntimePlatform.LinuxEditor) ||
+            (UnityEngine.Application.platform ==
+            UnityEngine.RuntimePlatform.LinuxPlayer) ||
+            (UnityEngine.Application.platform ==
             UnityEngine.RuntimePlatform.WebGLPlayer))
         {
             // GetMouseButtonUp is included so the frame of release still produces an Ended entry.

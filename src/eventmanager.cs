@@ -30,5 +30,6 @@ public class eventmanager : MonoBehaviour
 
             one.SetActive(true);
         }
+        request.Dispose();
     }
 }

@@ -36,5 +36,6 @@ public class inter : MonoBehaviour
             ErrorNpc.SetActive(false);
 
         }
+        request.Dispose();
     }
 }

@@ -32,5 +32,6 @@ public class interfals : MonoBehaviour
 ErrorNpc.SetActive(true);
 
         }
+        request.Dispose();
     }
 }

@@ -31,5 +31,6 @@ public class internetc : MonoBehaviour
             Debug.Log("Connected");
             npctrue.GetComponent<Animator>().Play(name);
         }
+        request.Dispose();
     }
 }

@@ -15,8 +15,8 @@ public class randomtav : MonoBehaviour
 
     void Start()
     {
-        // Values run 0 to 14: twelve of fifteen show img1, one shows img2, two show img3, and img4
-        // is never activated; nothing is hidden here.
+        // Values run 0 to 14: twelve of fifteen show img1, and img2, img3 and img4 take one each;
+        // nothing is hidden here.
         randNum = Random.Range(0, 15);
         if (randNum == 0)
         {
@@ -83,7 +83,7 @@ public class randomtav : MonoBehaviour
 
         if (randNum == 14)
         {
-            img3.SetActive(true);
+            img4.SetActive(true);
         }
     }
 }

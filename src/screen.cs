@@ -27,7 +27,9 @@ public class screen : MonoBehaviour
         string screenshotPathFull = screenshotPath + screenshotName;
 
         // ذخیره تصویر در پوشه Screenshots در پوشه ریشه به صورت خودکار
+        Directory.CreateDirectory(screenshotPath);
         File.WriteAllBytes(screenshotPathFull, screenshotTexture.EncodeToPNG());
+        Destroy(screenshotTexture);
         Debug.Log("Screenshot saved to: " + screenshotPathFull);
     }
 }

@@ -40,7 +40,7 @@ public class MiscTests : World
 
     [Theory]
     [InlineData("randmu", "img1 img2")]
-    [InlineData("randomtav", "img1 img2 img3")]
+    [InlineData("randomtav", "img1 img2 img3 img4")]
     [InlineData("randoq", "img1")]
     [InlineData("randskin", "img1 img2")]
     public void RandomPickerShowsEachPossibleImage(string name, string outcomes)
@@ -143,7 +143,6 @@ public class MiscTests : World
         Screen.width = 64;
         Screen.height = 48;
         var folder = Path.Combine(DataPath, "shots") + "/";
-        Directory.CreateDirectory(folder);
         var camera = Make<screen>();
         camera.screenshotPath = folder;
         camera.screenshot();

@@ -106,7 +106,7 @@ namespace UnityEngine
 
     public enum RuntimePlatform
     {
-        OSXEditor, OSXPlayer, WindowsPlayer, WindowsEditor, Android, LinuxPlayer, WebGLPlayer
+        OSXEditor, OSXPlayer, WindowsPlayer, WindowsEditor, Android, LinuxPlayer, LinuxEditor, WebGLPlayer
     }
 
     public static class Application

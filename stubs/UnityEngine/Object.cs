@@ -19,6 +19,9 @@ namespace UnityEngine
             if (go != null) go.keptOnLoad = true;
         }
 
+        /// <summary>Unity waits for the end of the frame; here it is immediate.</summary>
+        public static void Destroy(Object target) => DestroyImmediate(target);
+
         public static void DestroyImmediate(Object target)
         {
             if (target is GameObject go) go.Destroy();

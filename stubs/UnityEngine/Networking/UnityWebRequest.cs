@@ -20,6 +20,9 @@ namespace UnityEngine.Networking
 
         public UnityWebRequest(string url) { this.url = url; }
 
+        /// <summary>Unity frees native buffers here; this stand-in holds none.</summary>
+        public void Dispose() { }
+
         public UnityWebRequestAsyncOperation SendWebRequest()
         {
             var operation = new UnityWebRequestAsyncOperation();
