@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -159,21 +160,21 @@ public class WalletTests : World
     [InlineData("dastmozd", "dastmozd")]
     public void TimeAwayReadsATimeSavedUnderAnotherCulture(string name, string key)
     {
-        var culture = System.Globalization.CultureInfo.CurrentCulture;
+        var culture = CultureInfo.CurrentCulture;
         try
         {
             PlayerPrefs.SetInt("CoinCount", 1000);
-            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("fa-IR");
+            CultureInfo.CurrentCulture = new CultureInfo("fa-IR");
             Wallet(name);
             Host.Frame();
-            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            CultureInfo.CurrentCulture = new CultureInfo("en-US");
             var wallet = Wallet(name);
             Host.Frame();
             Assert.Equal(1000, PlayerPrefs.GetInt("CoinCount"));
             Assert.Null(State((GameObject)Get(wallet, "npctrue")));
             AssertSavedNow(key);
         }
-        finally { System.Globalization.CultureInfo.CurrentCulture = culture; }
+        finally { CultureInfo.CurrentCulture = culture; }
     }
 
     [Fact]

@@ -50,14 +50,19 @@ public class SceneTests : World
     static void MenuContinues<TMenu, TSaver>(System.Action<TMenu> continueGame, System.Action<TMenu, int, string> name)
         where TMenu : MonoBehaviour, new() where TSaver : MonoBehaviour, new()
     {
+        TMenu Named()
+        {
+            var made = Make<TMenu>();
+            for (int i = 1; i <= 10; i++) name(made, i, "L" + i);
+            return made;
+        }
+
         Host.Reset();
-        var menu = Make<TMenu>();
-        for (int i = 1; i <= 10; i++) name(menu, i, "L" + i);
+        var menu = Named();
         continueGame(menu);
         Host.Frame();
         Assert.Equal("L1", Active);
-        menu = Make<TMenu>();
-        for (int i = 1; i <= 10; i++) name(menu, i, "L" + i);
+        menu = Named();
         var saver = Make<TSaver>();
         typeof(TSaver).GetField("level6").SetValue(saver, true);
         Host.Frame();
@@ -65,8 +70,7 @@ public class SceneTests : World
         Host.Frame();
         Assert.Equal("L6", Active);
 
-        menu = Make<TMenu>();
-        name(menu, 1, "L1");
+        menu = Named();
         typeof(TMenu).GetMethod("NewGame").Invoke(menu, null);
         Host.Frame();
         Assert.Equal("L1", Active);
