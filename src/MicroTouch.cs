@@ -80,7 +80,7 @@ public class MicroTouch
         // pressed the array is empty.
         var touchArray = new MicroTouch[
             UnityEngine.Input.touches.Length + touchExtra];
-        var oi = 0;
+        var nextIndex = 0;
         if (mouseBtn0)
         {
             var mouseTouch = new MicroTouch();
@@ -95,7 +95,7 @@ public class MicroTouch
                 mouseTouch.phase = TouchPhase.Began;
             if (UnityEngine.Input.GetMouseButtonUp(0))
                 mouseTouch.phase = TouchPhase.Ended;
-            touchArray[oi++] = mouseTouch;
+            touchArray[nextIndex++] = mouseTouch;
         }
         if (mouseBtn1)
         {
@@ -108,7 +108,7 @@ public class MicroTouch
                 mouseTouch.phase = TouchPhase.Began;
             if (UnityEngine.Input.GetMouseButtonUp(1))
                 mouseTouch.phase = TouchPhase.Ended;
-            touchArray[oi++] = mouseTouch;
+            touchArray[nextIndex++] = mouseTouch;
         }
         foreach (var touch in UnityEngine.Input.touches)
         {
@@ -116,7 +116,7 @@ public class MicroTouch
             micro.fingerId = touch.fingerId;
             micro.position = touch.position;
             micro.phase = touch.phase;
-            touchArray[oi++] = micro;
+            touchArray[nextIndex++] = micro;
         }
         return touchArray;
     }

@@ -29,9 +29,9 @@ public class chatcode : MonoBehaviour
         else
         {
             // error needs at least one entry. With an empty array, index 0 is out of range.
-            int a = Random.Range(0, error.Length);
+            int errorIndex = Random.Range(0, error.Length);
             
-            chatOutput.text += error[a];
+            chatOutput.text += error[errorIndex];
         }
                
     }

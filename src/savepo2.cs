@@ -35,13 +35,13 @@ public class savepo2 : MonoBehaviour
     {
 
         // On a first run the keys are missing, so the player keeps the placed start position.
-        Vector3 LocationResource = Vector3.zero;
-        LocationResource.z = PlayerPrefs.GetInt("Player_Z_Cord2bbbc2b");
-        LocationResource.x = PlayerPrefs.GetInt("Player_X_Cord2bbbc2b");
-        LocationResource.y = PlayerPrefs.GetInt("Player_Y_Cord2bbbc2b");
+        Vector3 pos = Vector3.zero;
+        pos.z = PlayerPrefs.GetInt("Player_Z_Cord2bbbc2b");
+        pos.x = PlayerPrefs.GetInt("Player_X_Cord2bbbc2b");
+        pos.y = PlayerPrefs.GetInt("Player_Y_Cord2bbbc2b");
 
         if (PlayerPrefs.HasKey("Player_X_Cord2bbbc2b"))
-            PlayerLocation.transform.position = LocationResource;
+            PlayerLocation.transform.position = pos;
     }
 
 }
