@@ -8,9 +8,6 @@ public class MemoryLogger : MonoBehaviour
     public GameObject npctrue;
     void Start()
     {
-        // دریافت مقدار حافظه رم
-        float ramSize = SystemInfo.systemMemorySize;
-
         // چاپ مقدار رم در کنسول
         Debug.Log("System Memory: " + SystemInfo.systemMemorySize.ToString() + " MB");
     }

@@ -61,8 +61,6 @@ public class level30reqq : MonoBehaviour
     /// </summary>
     private void LevelUp()
     {
-        int oldLevel = currentLevel;
-        _ = maxLevel;
         currentLevel++;
         currentExperience -= experiencePerLevel;
         PlayerPrefs.SetInt("Level", currentLevel);
